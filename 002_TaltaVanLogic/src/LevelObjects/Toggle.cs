@@ -1,0 +1,102 @@
+using CocosSharp;
+using TaltaVan.Logic.Resources;
+using Microsoft.Xna.Framework;
+
+namespace TaltaVan.Logic.LevelObjects
+{
+    /// <summary>
+    /// Switch that turns off every ISwitcheble it controls when a ball touches it.
+    /// </summary>
+    class Toggle : LevelObject
+    {
+        ISwitcheble[] _toSwitch;
+        CCSprite togle;
+        CCSprite stick;
+        CCSprite Light;
+        private bool active = true;
+        public Toggle(CCPoint Position, int radius, ISwitcheble ToSwitch)
+        {
+            // Light is created only by this constructor; the array constructor leaves it null.
+            this.active = true;
+            this.Position = Position;
+            this.Radius = radius;
+            this._toSwitch = new ISwitcheble[] { ToSwitch };
+            stick = new CCSprite("Switch2.png");
+            stick.AnchorPoint = new CCPoint(0.5f, 0.5f);
+            togle = new CCSprite("Switch1.png");
+            Light = new CCSprite("Switch3.png");
+            // The light sits above the switch by the base sprite's height.
+            Light.Position = Position + new CCPoint(0, togle.ScaledContentSize.Height);
+            base.AddChild(Light);
+            base.AddChild(stick, 1);
+            var width = togle.ContentSize.Width;
+            var height = togle.ContentSize.Height;
+
+            togle.Scale = 0.75f;
+            stick.Scale = 0.7f;
+            base.AddChild(togle);
+        }
+        public Toggle(CCPoint Position, int radius, ISwitcheble[] ToSwitch)
+        {
+            
+            this.active = true;
+            this.Position = Position;
+            this.Radius = radius;
+            this._toSwitch = ToSwitch;
+            stick = new CCSprite("Switch2.png");
+            stick.AnchorPoint = new CCPoint(0.5f, 0.5f);
+            togle = new CCSprite("Switch.png");
+            var width = togle.ContentSize.Width;
+            var height = togle.ContentSize.Height;
+            base.AddChild(stick, 1);
+            togle.Scale =  0.7f;
+            stick.Scale =  0.7f;
+            base.AddChild(togle);
+        }
+        public override void Reset()
+        {
+            
+            // Flips active, not sets it, so calling Reset twice restores the state.
+            active = !active;
+            this.RemoveChild(togle,true);
+           
+            stick.RunAction(new CCEaseBounceIn(new CCRotateTo(0.5f, 0)));
+            base.AddChild(togle);
+            // Light is null when the array constructor was used, so this line needs the
+            // single-target constructor.
+            Light.Opacity = 255;
+        }
+
+        public override bool CheckCollision(TaltaVan.Logic.LevelObjects.LevelObject ball, Level level)
+        {
+            
+            
+            // Contact counts when the centres are closer than the sum of the radii.
+            if (CCPoint.Distance(ball.Position, this.Position) < this.Radius + ball.Radius)
+            {
+                // Targets are deactivated on every contact, while the sound and animation play
+                // only on the first.
+                foreach (var i in _toSwitch)
+                {
+                    i.Deactivate();
+                    
+                }
+                if (active)
+                {
+                    Audio.LazerOff.Play(false);
+                    active = false;
+                    stick.RunAction(new CCEaseBounceIn(new CCRotateTo(0.5f, -90)));
+                    Light.RunAction(new CCEaseBounceIn(new CCFadeOut(0.5f)));
+                }
+                active = false;
+                
+                return true;
+            }
+            return false;
+        }
+        public override void CollisionReaction(LevelObject ball, Level level)
+        {
+            base.CollisionReaction(ball, level);
+        }
+    }
+}
