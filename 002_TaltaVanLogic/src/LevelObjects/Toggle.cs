@@ -1,5 +1,4 @@
 using CocosSharp;
-using TaltaVan.Logic.Resources;
 using Microsoft.Xna.Framework;
 
 namespace TaltaVan.Logic.LevelObjects

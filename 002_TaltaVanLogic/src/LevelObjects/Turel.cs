@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CocosSharp;
 using Microsoft.Xna.Framework;
-using TaltaVan.Logic.Resources;
 
 namespace TaltaVan.Logic.LevelObjects
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using CocosSharp;
 using TaltaVan.Logic.StoryMode;
 using Microsoft.Xna.Framework;
-using Android.Graphics;
 using Android.Net;
 using Android.OS;
 

@@ -1,12 +1,10 @@
 using Microsoft.Xna.Framework;
 using CocosSharp;
 using CocosDenshion;
-using Com.Flurry.Android;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using Android.OS;
 
 

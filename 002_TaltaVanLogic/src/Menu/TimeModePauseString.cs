@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using CocosSharp;
 using CocosDenshion;
-using Com.Flurry.Android;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using Android.OS;
 using TaltaVan.Logic.StoryMode;
 

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using CocosSharp;
-using GTAKOTIKCELL;
 using CocosDenshion;
 using Microsoft.Xna.Framework;
-using Com.Flurry.Android;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using Android.OS;
 using TaltaVan.Logic.TimeMode;
 

@@ -3,7 +3,6 @@ using CocosSharp;
 using TaltaVan.Logic;
 using TaltaVan.Logic.Menu;
 using Android.Content;
-using AnalyticsV2.xamarin;
 
 namespace TaltaVan
 {

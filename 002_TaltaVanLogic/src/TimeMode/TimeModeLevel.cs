@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using Box2D.Collision.Shapes;
-using ButtonIO;
 using CocosDenshion;
 using CocosSharp;
 using Microsoft.Xna.Framework;
 using TaltaVan.Logic;
 using TaltaVan.Logic.Menu;
 using TaltaVan.Logic.Modificators;
-using TaltaVan.Logic.ParticleEmitters;
 using TaltaVan.Logic.Walls;
 using KeyboardState = Microsoft.Xna.Framework.Input.KeyboardState;
 

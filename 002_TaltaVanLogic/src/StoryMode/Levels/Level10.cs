@@ -2,7 +2,6 @@ using CocosSharp;
 using System.Collections.Generic;
 using TaltaVan;
 using TaltaVan.Logic.Walls;
-using TaltaVan.Logic.Levels;
 using TaltaVan.Logic.LevelObjects;
 
 namespace TaltaVan.Logic.StoryMode.Levels

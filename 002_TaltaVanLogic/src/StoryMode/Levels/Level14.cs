@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 
 using Microsoft.Xna.Framework;
-using Box2D.XNA;
 using TaltaVan.Logic.LevelObjects;
 using TaltaVan.Logic.Modificators;
 using TaltaVan.Logic.Walls;

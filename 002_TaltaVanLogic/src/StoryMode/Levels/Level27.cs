@@ -3,14 +3,10 @@ using CocosSharp;
 using TaltaVan.Logic.Walls;
 using Microsoft.Xna.Framework;
 using TaltaVan.Logic.LevelObjects;
-using Box2D.XNA;
 using TaltaVan.Logic.Effects;
 using TaltaVan.Logic.Modificators;
 using TaltaVan.Logic;
-using GameAnalyticsSDK;
-using GameAnalyticsSDK.Events;
 using TaltaVan.Logic.StoryMode;
-using TaltaVan.Logic.Levels;
 
 namespace TaltaVan.Logic.StoryMode.Levels
 {

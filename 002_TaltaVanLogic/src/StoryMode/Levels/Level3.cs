@@ -3,9 +3,7 @@ using CocosSharp;
 using TaltaVan.Logic.Walls;
 using Microsoft.Xna.Framework;
 using TaltaVan.Logic.LevelObjects;
-using Box2D.XNA;
 using TaltaVan.Logic.Effects;
-using TaltaVan.Logic.Levels;
 
 namespace TaltaVan.Logic.StoryMode.Levels
 {
