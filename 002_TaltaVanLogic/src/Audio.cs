@@ -267,6 +267,15 @@ namespace TaltaVan.Logic
         }
         public static void ChangeVolumeOfMusic(float value)
         {
+            mainMusic.BackgroundMusicVolume = value;
+            levelMusic.Volume = value;
+            pauseMusic.Volume = value;
+            storymodezone0_1.BackgroundMusicVolume = value;
+            storymodezone2.BackgroundMusicVolume = value;
+            storymodezone3.BackgroundMusicVolume = value;
+            storymodezone4.BackgroundMusicVolume = value;
+            storymodezone5.BackgroundMusicVolume = value;
+            storymodezone6.BackgroundMusicVolume = value;
         }
         /// <summary>
         /// Channel numbers passed to Open are kept distinct from the level sounds, which use 4 to

@@ -187,7 +187,7 @@ namespace TaltaVan.Logic
                     Mute = 1f,
                     bestscore = 0,
                     besttime = 0,
-                    AvalibleLevels = new List<int>() { 0 },
+                    AvalibleLevels = new List<int>() { 0, 666 },
                     currentgold = 0,
                     LevelResultsKV = new List<KeyValue>(),
                     LevelResults = new Dictionary<int, StoryModeLevelResults>(),
@@ -257,8 +257,8 @@ namespace TaltaVan.Logic
                 }
                 catch
                 {
-                    // An unreadable file is overwritten with the defaults.
-                    GameSettings.WriteSettings(DefaultSettings);
+                    // An unreadable file is overwritten with the defaults, which are returned.
+                    GameSettings.WriteSettings(result = DefaultSettings);
                 }
             }
             else

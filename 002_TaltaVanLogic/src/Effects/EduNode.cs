@@ -29,10 +29,10 @@ namespace TaltaVan.Logic.Effects
             // Both draw nodes blend with ONE / ONE_MINUS_SRC_ALPHA, which expects premultiplied
             // colour.
             LineNode = new CCDrawNode();
-            LineNode.BlendFunc = new CCBlendFunc((int)OGLES.GL_ONE, (int)OGLES.GL_ONE_MINUS_SRC_ALPHA);
+            LineNode.BlendFunc = new CCBlendFunc((int)CCOGLES.GL_ONE, (int)CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
 
             solidLineDrawNode = new CCDrawNode();
-            solidLineDrawNode.BlendFunc = new CCBlendFunc((int)OGLES.GL_ONE, (int)OGLES.GL_ONE_MINUS_SRC_ALPHA);
+            solidLineDrawNode.BlendFunc = new CCBlendFunc((int)CCOGLES.GL_ONE, (int)CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
 
             Hand = new CCSprite("TutorialHand.png");
             Hand.AnchorPoint = new CCPoint(0.9f, 0.9f);

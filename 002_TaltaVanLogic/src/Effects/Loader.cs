@@ -98,8 +98,8 @@ namespace TaltaVan.Logic.Effects
 		public void LoadLevelSelector()
 		{
 			var folder = "sounds/";
-			TaltaVan.Logic.Effects.Audio.SpotlightOn.Open (folder + "LevelObjects/spotlight_on.wav",2);
-			TaltaVan.Logic.Effects.Audio.LevelSelectorScroll.Open (folder + "Others/Level_Selector_Scroll.wav",2);
+			Audio.SpotlightOn.Open (folder + "LevelObjects/spotlight_on.wav",2);
+			Audio.LevelSelectorScroll.Open (folder + "Others/Level_Selector_Scroll.wav",2);
 			CCSpriteFrameCache.SharedSpriteFrameCache.AddSpriteFrames ("images/SpriteSheets/Interface.plist");
 			CCSpriteFrameCache.SharedSpriteFrameCache.AddSpriteFrames ("images/SpriteSheets/Fullscreen.plist");
 		}

@@ -52,7 +52,7 @@ namespace TaltaVan.Logic.LevelObjects
             // The default limits are 0 to 800 horizontally and 0 to 480 vertically. The
             // six-argument constructor replaces them.
             MinPosition = 0;
-            if (direction == Aligment.Horizontal)
+            if (direction == Aligment.Horizonal)
                 MaxPosition = 800;
             else
                 MaxPosition = 480;
@@ -87,13 +87,13 @@ namespace TaltaVan.Logic.LevelObjects
         {
             // The velocity is applied once per tick and does not depend on dt, so speed follows
             // the frame rate.
-            if (Direction == Aligment.Horizontal)
+            if (Direction == Aligment.Horizonal)
                 Position += new CCPoint(TotalVelocity, 0);
             else
                 Position += new CCPoint(0, TotalVelocity);
 
             // When the mine reaches either limit, its direction reverses.
-            if (Direction == Aligment.Horizontal && (Position.X - ContentSize.Width / 2 <= MinPosition || Position.X + ContentSize.Width / 2 >= MaxPosition)
+            if (Direction == Aligment.Horizonal && (Position.X - ContentSize.Width / 2 <= MinPosition || Position.X + ContentSize.Width / 2 >= MaxPosition)
                 || Direction == Aligment.Vertival && (Position.Y - ContentSize.Height / 2 <= MinPosition || Position.Y + ContentSize.Height / 2 >= MaxPosition))
                 TotalVelocity *= -1;
         }

@@ -150,7 +150,7 @@ namespace TaltaVan.Logic.LevelObjects
                             GameSettings.WriteSettings(GlobalGameSettings.currentSettings);
                             var scene = window.DefaultDirector.RunningScene;
                       
-                            WhereToGo where = WhereToGo.ToConcreteZone;
+                            WhereToGo where = WhereToGo.ToLevelSelectorNewZone;
                             ZoneDirector director = GlobalGameSettings.currentSettings.SharedZoneDirector;
                             // The assignment inside the call raises SelectedZonePointer by one and
                             // passes the new value to the Loader.
@@ -172,7 +172,7 @@ namespace TaltaVan.Logic.LevelObjects
                             {
                                 GlobalGameSettings.currentSettings.GameIsPassed = true;
                                 GameSettings.WriteSettings(GlobalGameSettings.currentSettings);
-                                window.RunningScene.AddChild(new Loader(WhereToGo.ToMainMenu), 1);
+                                window.RunningScene.AddChild(new Loader(WhereToGo.ToMainMenu, 0), 1);
                             }
                         }
                     }
@@ -275,7 +275,7 @@ namespace TaltaVan.Logic.LevelObjects
                             GameSettings.WriteSettings(GlobalGameSettings.currentSettings);
                             // The pre-increment moves SelectedZonePointer on by one and passes the
                             // new value to the selector.
-                            window.DefaultDirector.ReplaceScene(new LevelSelector(window, appear: true, zonePointer: ++GlobalGameSettings.currentSettings.SharedZoneDirector.SelectedZonePointer));
+                            window.DefaultDirector.ReplaceScene(new LevelSelector(window, run: true, page: ++GlobalGameSettings.currentSettings.SharedZoneDirector.SelectedZonePointer));
                         }
                         else
                         {

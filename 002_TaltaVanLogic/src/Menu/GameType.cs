@@ -76,12 +76,14 @@ namespace TaltaVan.Logic.Menu
         void TimeMode_OnButtonTap(Object sender)
         {
             Audio.ButtonPress.Play();
-            // Survival mode stops the menu music and swaps the story sound set for the general one
-            // before loading the level.
+            // Survival mode stops the menu music and swaps the story sound set for the general one,
+            // and loads the time-mode sprite sheets, before loading the level.
             Audio.mainMusic.StopBackgroundMusic(false);
             Audio.mainMusicPlaying = false;
             Audio.UnloadStoryModeSounds();
             Audio.LoadSounds();
+            Sprites.TimeModeSheet = new CCSpriteSheet("images/SpriteSheets/TimeModeSheet.plist");
+            Sprites.pausemenusheet = new CCSpriteSheet("images/SpriteSheets/PauseMenuSheet.plist");
             // Survival play starts the level with id 666 straight away, skipping the selector.
             Window.DefaultDirector.PushScene(TaltaVan.Logic.StoryMode.LevelSelector.getLevelById(666, Window));
         }

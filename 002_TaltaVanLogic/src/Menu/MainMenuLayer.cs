@@ -206,9 +206,18 @@ namespace TaltaVan.Logic.Menu
 
             }
 
+            Options = new CCMenuItemImage(new CCSprite("MenuButtonOptions.png"), new CCSprite("MenuButtonOptions.png"), Settings_OnButtonTap);
+            Options.Opacity = 150;
+            Options.Position = new CCPoint(135, -115);
+            CCMenuItemImage Mode = new CCMenuItemImage(new CCSprite("MenuButtonMode.png"), new CCSprite("MenuButtonMode.png"), GameType_OnButtonTap);
+            Mode.Opacity = 150;
+            Mode.Position = new CCPoint(35, -115);
+
             menu.AddChild(MusicButton);
             menu.AddChild(Play);
             menu.AddChild(VkGroup);
+            menu.AddChild(Options);
+            menu.AddChild(Mode);
 
             AddChild(menu);
 
@@ -273,8 +282,17 @@ namespace TaltaVan.Logic.Menu
             VkGroup.Opacity = 150;
             VkGroup.RunAction(new CCRepeatForever(new CCSequence(new CCMoveBy(2, new CCPoint(0, 10)), new CCMoveBy(2, new CCPoint(0, -10)))));
 
+            Options = new CCMenuItemImage(new CCSprite("MenuButtonOptions.png"), new CCSprite("MenuButtonOptions.png"), Settings_OnButtonTap);
+            Options.Opacity = 150;
+            Options.Position = new CCPoint(135, -115);
+            CCMenuItemImage Mode = new CCMenuItemImage(new CCSprite("MenuButtonMode.png"), new CCSprite("MenuButtonMode.png"), GameType_OnButtonTap);
+            Mode.Opacity = 150;
+            Mode.Position = new CCPoint(35, -115);
+
             menu.AddChild(Play);
             menu.AddChild(VkGroup);
+            menu.AddChild(Options);
+            menu.AddChild(Mode);
 
             AddChild(menu);
         }
@@ -459,6 +477,12 @@ namespace TaltaVan.Logic.Menu
             Audio.ButtonPress.Play();
             Window.DefaultDirector.PushScene(new Options(Window));
 
+        }
+
+        void GameType_OnButtonTap(object sender)
+        {
+            Audio.ButtonPress.Play();
+            Window.DefaultDirector.PushScene(new GameType(Window));
         }
     }
 }

@@ -100,9 +100,6 @@ namespace TaltaVan.Logic.Menu
                 {
                     Audio.levelMusic.Play(true);
                 }
-                // Back pops twice while a touch resume pops once, so Back also leaves the scene
-                // beneath this one.
-                Window.DefaultDirector.PopScene();
                 Window.DefaultDirector.PopScene();
 
             }
@@ -143,6 +140,9 @@ namespace TaltaVan.Logic.Menu
         public GameIsPausedString(int lvltag,Level LVL)
             : base()
         {
+            var keyboardListener = new CCEventListenerKeyboard();
+            keyboardListener.OnKeyPressed = OnKeyReleased;
+            AddEventListener(keyboardListener, this);
             LevelInfoVisual lvl = new LevelInfoVisual(LVL);
             AddChild(lvl);
             lvl.Show();

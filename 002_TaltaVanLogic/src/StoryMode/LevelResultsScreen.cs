@@ -5,7 +5,6 @@ using TaltaVan.Logic.LevelObjects;
 
 namespace TaltaVan.Logic.StoryMode
 {
-    using TaltaVan.Logic.Localization;
     internal partial class LevelResultsScreen : CCLayerColor
     {
         private SaveZone zone;

@@ -22,6 +22,8 @@ namespace TaltaVan
     {
         public static Tracker tracker;
         public static AndroidGameActivity m;
+        // The 800x480 design size that GameAppDelegate sets.
+        public const int BufferWidth = 800, BufferHeight = 480;
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);

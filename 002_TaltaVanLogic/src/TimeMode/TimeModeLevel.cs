@@ -83,6 +83,7 @@ namespace TaltaVan.Logic.TimeMode
 			timer.Position = new CCPoint(395,425);
 			timer.Text = timeleft.ToString();
 
+			Statistics = new SMLevelStatistics(new int[] { 2, 4, 9 }, new int[0]);
 			AddAll();
 			TimerEffect = new CCSprite("CellOreol.png");
 			TimerEffect.Position = new CCPoint(395, 425);
@@ -361,8 +362,8 @@ namespace TaltaVan.Logic.TimeMode
 				ToMainPage_OnButtonTap);
 			toMainPageBtn.Position = new CCPoint(-80, -50);
 
-			// Only the replay button is added to the menu.
 			menu.AddChild(replaybtn);
+			menu.AddChild(toMainPageBtn);
 			AddChild(menu);
 
 			CCLabelTtf label = new CCLabelTtf("0", "MarkerFelt", 22);
@@ -390,10 +391,18 @@ namespace TaltaVan.Logic.TimeMode
 		private void ToMainPage_OnButtonTap(object obj)
 		{
 			CleanAll();
+			Audio.ButtonPress.Play(false);
+			Audio.levelMusic.Stop();
+			Window.DefaultDirector.ReplaceScene(new MainPage(Window));
 		}
 
+		/// <summary>
+		/// Replaces the finished level with a fresh time-mode level.
+		/// </summary>
 		private void Replay_OnButtonTap(object obj)
 		{
+			Audio.ButtonPress.Play(false);
+			Window.DefaultDirector.ReplaceScene(TaltaVan.Logic.StoryMode.LevelSelector.getLevelById(666, Window));
 		}
 	}
 }

@@ -25,7 +25,7 @@ points = new List<CCPoint> { new CCPoint(290, 230), new CCPoint(290, 220), new C
                 BorderList.Add(border);
             }
 
-            LevelObjects.Add(new HeavyMine(new CCPoint(390, 350), 0f, Aligment: Aligment.Vertival, Size: new CCSize(50, 50)));
+            LevelObjects.Add(new HeavyMine(new CCPoint(390, 350), 0f, direction: Aligment.Vertival, size: new CCSize(50, 50)));
             // The ball starts in the top-left and falls straight down, since its vector has only a
             // negative y component.
             Balls.Add(new Ball(new CCPoint(60, 440), new CCPoint(0, -9), dotsController, 25, new CCSprite(GetBallForZone), _world));

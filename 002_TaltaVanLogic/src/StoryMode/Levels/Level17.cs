@@ -43,7 +43,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
 
             // Moves horizontally with 0.6 as its second argument, between begin 250 and end 550,
             // which spans the middle wall at x 400-410.
-            LevelObjects.Add(new HeavyMine(new CCPoint(300, 430), 0.6f, Aligment: Aligment.Horizonal, Size: new CCSize(50, 50), begin: 250, end: 550));
+            LevelObjects.Add(new HeavyMine(new CCPoint(300, 430), 0.6f, direction: Aligment.Horizonal, size: new CCSize(50, 50), Min: 250, Max: 550));
             // The beam runs from the middle wall's right face (x 410) to the right wall's left
             // face (x 600) at y 240, just under the middle wall's top.
             Modificators.Add(new Lazer(new CCPoint(410, 240), new CCPoint(0,0), new CCPoint(600, 240), new CCRect(550, 380, 50, 100)));

@@ -67,7 +67,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
                        
             // A larger, 70 by 70 mine sits over the right shelf at (500, 420), moving vertically
             // with 0.3 as its second argument.
-            LevelObjects.Add(new HeavyMine(new CCPoint(500, 420), 0.3f, Aligment: Aligment.Vertival, Size: new CCSize(70, 70)));
+            LevelObjects.Add(new HeavyMine(new CCPoint(500, 420), 0.3f, direction: Aligment.Vertival, size: new CCSize(70, 70)));
 
             
             // Both lasers take (500, 300) as their second point, where the other levels pass (0,
