@@ -136,11 +136,16 @@ namespace CocosSharp
             if (!Ended) application.Tasks.Run(() => Director.DispatchKey(CCKeys.Back));
         }
 
+        // The scene on show: the top of the director's stack.
+        public CCScene RunningScene
+        {
+            get { Director.ApplySceneChange(); return Director.RunningScene; }
+        }
+
         // Prints the running scene: one line for each visible node, depth first.
         public void Show()
         {
-            Director.ApplySceneChange();
-            var scene = Director.RunningScene;
+            var scene = RunningScene;
             if (scene != null) Show(scene);
         }
 
