@@ -60,11 +60,11 @@ namespace TaltaVan.Logic.StoryMode
                 NewRecord.Visible = time || deaths || lines;
             }
 
-            ToMenu = new CCMenuItemImage(new CCSprite("MenuButton.png"), new CCSprite("MenuButtonP.png"), ToMainPage_OnButtonTap) { Position = new CCPoint(250, 80) };
-            Retry = new CCMenuItemImage(new CCSprite("ReplayButton.png"), new CCSprite("ReplayButton.png"), Replay_OnButtonTap) { Position = new CCPoint(400, 80) };
-            Next = new CCMenuItemImage(new CCSprite("MenuButtonPlay.png"), new CCSprite("MenuButtonPlay.png"), at) { Position = new CCPoint(550, 80) };
+            ToMenu = new CCMenuItemImage(new CCSprite("MenuButton.png"), new CCSprite("MenuButtonP.png"), ToMainPage_OnButtonTap) { Position = new CCPoint(-150, -160) };
+            Retry = new CCMenuItemImage(new CCSprite("ReplayButton.png"), new CCSprite("ReplayButton.png"), Replay_OnButtonTap) { Position = new CCPoint(0, -160) };
+            Next = new CCMenuItemImage(new CCSprite("MenuButtonPlay.png"), new CCSprite("MenuButtonPlay.png"), at) { Position = new CCPoint(150, -160) };
+            // The menu is centred on the screen, so the buttons sit at (250, 80), (400, 80) and (550, 80).
             CCMenu menu = new CCMenu();
-            menu.Position = CCPoint.Zero;
             menu.AddChild(ToMenu);
             menu.AddChild(Retry);
             menu.AddChild(Next);
