@@ -17,8 +17,8 @@ namespace TaltaVan.Logic.Menu
     
         /// <summary>
         /// Static guard for the intro skip: 0 means the staged intro may still be running, and
-        /// after the first skip it is 1, so createmenu runs at most once per layer. The constructor
-        /// resets it to 0.
+        /// after the first skip or the last stage it is 1, so the menu is built at most once per
+        /// layer. The constructor resets it to 0.
         /// </summary>
         public static int tick;
 
@@ -220,6 +220,8 @@ namespace TaltaVan.Logic.Menu
             menu.AddChild(Mode);
 
             AddChild(menu);
+            // The intro is over: a later tap or Back must not build the menu a second time.
+            tick++;
 
         }
 

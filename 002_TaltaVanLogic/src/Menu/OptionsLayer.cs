@@ -93,7 +93,7 @@ namespace TaltaVan.Logic.Menu
             // 0.5. The 80x80 rect is the knob's grab zone. VolumeParts is stored but never read.
             var VolumeBarFirst = new Volume(new CCRect(195, 320, 210, 80), new CCRect(195, 320, 80, 80), Music1, 10);
             // The effects slider starts wherever Effects1 was placed, not at the saved effects
-            // volume, and it writes GameLayer.Musicvolume too.
+            // volume.
             var VolumeBarSecond = new Volume2(new CCRect(195, 225, 210, 80), new CCRect(195, 225, 80, 80), Effects1, 10);
             AddChild(VolumeBarFirst);
             AddChild(VolumeBarSecond);
@@ -195,7 +195,7 @@ namespace TaltaVan.Logic.Menu
                     {
                         CurrentVolumeSprite.PositionX = touches[0].Location.X;
                         result = (CurrentVolumeSprite.PositionX - BarField.MinX) / (BarField.MaxX - BarField.MinX);
-                        GameLayer.Musicvolume = (float)result;
+                        GameLayer.Effectsvolume = (float)result;
                         Audio.ChangeVolumeOfEffects((float)result);
 
                     }
@@ -204,7 +204,7 @@ namespace TaltaVan.Logic.Menu
 
                         CurrentVolumeSprite.PositionX = touches[0].Location.X;
                         result = (CurrentVolumeSprite.PositionX - BarField.MinX) / (BarField.MaxX - BarField.MinX);
-                        GameLayer.Musicvolume = (float)result;
+                        GameLayer.Effectsvolume = (float)result;
                         Audio.ChangeVolumeOfEffects((float)result);
                     }
                 }
