@@ -81,7 +81,7 @@ namespace TaltaVan.Logic.StoryMode
         private void ToMainPage_OnButtonTap(object obj)
         {
            Audio.ButtonPress.Play(false);
-            zone.GoToNextLevel(Window);
+            zone.Quit(Window);
         }
 
         /// <summary>

@@ -111,8 +111,19 @@ namespace Box2D.Dynamics
                     for (int j = i + 1; j < circles.Count; j++)
                         if (circles[i].Body != circles[j].Body)
                             Resolve(circles[i], circles[j]);
+                    // The deepest touch first: a ball on the face of one of a line's short edges is
+                    // pushed out along that face before the next edges' end points could turn it.
+                    b2Fixture a = circles[i];
+                    float r = ((b2CircleShape)a.shape).Radius;
+                    var touched = new List<(float, b2Fixture)>();
+                    b2Vec2 n;
+                    float depth;
                     foreach (var f in others)
-                        Resolve(circles[i], f);
+                        if (f.shape.Touch(f.Body.position, f.Body.angle, a.Body.position, r, out n, out depth))
+                            touched.Add((depth, f));
+                    touched.Sort((x, y) => y.Item1.CompareTo(x.Item1));
+                    foreach (var t in touched)
+                        Resolve(a, t.Item2);
                 }
             }
             // Listeners run after the bodies moved, so they may destroy bodies or move them.

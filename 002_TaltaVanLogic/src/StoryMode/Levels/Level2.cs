@@ -182,7 +182,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
 
 		public override void TouchesBegan (System.Collections.Generic.List<CCTouch> touches, CCEvent touchEvent)
 		{
-			base.TouchesMoved (touches, touchEvent);
+			base.TouchesBegan (touches, touchEvent);
 			hand.Visible = false;
 		}
 		private static CCSprite circle;
