@@ -97,7 +97,8 @@ namespace CocosSharp
             if (!paused)
             {
                 var nodes = RunningNodes();
-                foreach (var n in nodes) if (InRunningScene(n)) n.RunTimers(dt);
+                CCNode.Scheduled.RemoveAll(n => !n.HasTimers || n.Scene != null && !stack.Contains(n.Scene));
+                foreach (var n in nodes.Union(CCNode.Scheduled).ToArray()) if (InRunningScene(n)) n.RunTimers(dt);
                 foreach (var n in nodes) if (InRunningScene(n)) n.RunActionsStep(dt);
             }
             if (RunningScene != null) RunningScene.Visit();

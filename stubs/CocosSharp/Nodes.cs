@@ -232,15 +232,22 @@ namespace CocosSharp
 
         public void Schedule(Action<float> selector) { Schedule(selector, 0); }
 
+        // As in the engine's scheduler, timers belong to the node, not to its place in the tree: a running node
+        // taken out of its parent's Children list directly keeps its timers.
+        internal static readonly List<CCNode> Scheduled = new List<CCNode>();
+        internal bool HasTimers { get { return timers.Count > 0; } }
+
         public void Schedule(Action<float> selector, float interval)
         {
             Unschedule(selector);
+            if (!Scheduled.Contains(this)) Scheduled.Add(this);
             timers.Add(new Timer { Callback = selector, Interval = interval });
         }
 
         public void ScheduleOnce(Action<float> selector, float delay)
         {
             Unschedule(selector);
+            if (!Scheduled.Contains(this)) Scheduled.Add(this);
             timers.Add(new Timer { Callback = selector, Interval = delay, Once = true });
         }
 

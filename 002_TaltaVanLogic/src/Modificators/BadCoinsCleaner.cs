@@ -15,12 +15,10 @@ namespace TaltaVan.Logic.Modificators
 {
 	internal class BadCoinsCleaner : Modificator
 	{
-		/// <summary>
-		/// The arguments are ignored, so position stays at the origin and the radius stays at zero;
-		/// contact then needs the ball's edge to reach the origin.
-		/// </summary>
 		public BadCoinsCleaner(CCPoint position, int radius)
 		{
+			this.Position = position;
+			this.radius = radius;
 		}
 
 		public override bool Contact(Ball ball, Level level)
