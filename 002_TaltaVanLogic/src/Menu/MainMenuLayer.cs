@@ -206,18 +206,10 @@ namespace TaltaVan.Logic.Menu
 
             }
 
-            Options = new CCMenuItemImage(new CCSprite("MenuButtonOptions.png"), new CCSprite("MenuButtonOptions.png"), Settings_OnButtonTap);
-            Options.Opacity = 150;
-            Options.Position = new CCPoint(135, -115);
-            CCMenuItemImage Mode = new CCMenuItemImage(new CCSprite("MenuButtonMode.png"), new CCSprite("MenuButtonMode.png"), GameType_OnButtonTap);
-            Mode.Opacity = 150;
-            Mode.Position = new CCPoint(35, -115);
-
             menu.AddChild(MusicButton);
             menu.AddChild(Play);
             menu.AddChild(VkGroup);
-            menu.AddChild(Options);
-            menu.AddChild(Mode);
+            AddOptionsAndMode(menu);
 
             AddChild(menu);
             // The intro is over: a later tap or Back must not build the menu a second time.
@@ -284,17 +276,9 @@ namespace TaltaVan.Logic.Menu
             VkGroup.Opacity = 150;
             VkGroup.RunAction(new CCRepeatForever(new CCSequence(new CCMoveBy(2, new CCPoint(0, 10)), new CCMoveBy(2, new CCPoint(0, -10)))));
 
-            Options = new CCMenuItemImage(new CCSprite("MenuButtonOptions.png"), new CCSprite("MenuButtonOptions.png"), Settings_OnButtonTap);
-            Options.Opacity = 150;
-            Options.Position = new CCPoint(135, -115);
-            CCMenuItemImage Mode = new CCMenuItemImage(new CCSprite("MenuButtonMode.png"), new CCSprite("MenuButtonMode.png"), GameType_OnButtonTap);
-            Mode.Opacity = 150;
-            Mode.Position = new CCPoint(35, -115);
-
             menu.AddChild(Play);
             menu.AddChild(VkGroup);
-            menu.AddChild(Options);
-            menu.AddChild(Mode);
+            AddOptionsAndMode(menu);
 
             AddChild(menu);
         }
@@ -479,6 +463,19 @@ namespace TaltaVan.Logic.Menu
             Audio.ButtonPress.Play();
             Window.DefaultDirector.PushScene(new Options(Window));
 
+        }
+
+        // The Options and mode buttons, added last to the menu by both builders.
+        void AddOptionsAndMode(CCMenu menu)
+        {
+            Options = new CCMenuItemImage(new CCSprite("MenuButtonOptions.png"), new CCSprite("MenuButtonOptions.png"), Settings_OnButtonTap);
+            Options.Opacity = 150;
+            Options.Position = new CCPoint(135, -115);
+            CCMenuItemImage Mode = new CCMenuItemImage(new CCSprite("MenuButtonMode.png"), new CCSprite("MenuButtonMode.png"), GameType_OnButtonTap);
+            Mode.Opacity = 150;
+            Mode.Position = new CCPoint(35, -115);
+            menu.AddChild(Options);
+            menu.AddChild(Mode);
         }
 
         void GameType_OnButtonTap(object sender)
