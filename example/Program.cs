@@ -33,7 +33,7 @@ static class Program
                     view.RunFrames(1);
                     break;
                 case "drag":
-                    Drag(view, n[1], n[2], n[3], n[4]);
+                    view.Drag(n[1], n[2], n[3], n[4]);
                     break;
                 case "back":
                     view.PressBack();
@@ -50,20 +50,5 @@ static class Program
                     break;
             }
         }
-    }
-
-    // Touch began at the first point, moves of at most 5 px a frame, ended at the second point.
-    static void Drag(CCAndroidContentView view, float x1, float y1, float x2, float y2)
-    {
-        view.TouchBegan(x1, y1);
-        view.RunFrames(1);
-        int steps = Math.Max(1, (int)Math.Ceiling(Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1)) / 5));
-        for (int i = 1; i <= steps; i++)
-        {
-            view.TouchMoved(x1 + (x2 - x1) * i / steps, y1 + (y2 - y1) * i / steps);
-            view.RunFrames(1);
-        }
-        view.TouchEnded(x2, y2);
-        view.RunFrames(1);
     }
 }

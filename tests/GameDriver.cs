@@ -69,16 +69,7 @@ namespace TaltaVan.Tests
         /// <summary>Touch began, moves of at most 5 px a frame, ended.</summary>
         public void Drag(float x1, float y1, float x2, float y2)
         {
-            View.TouchBegan(x1, y1);
-            View.RunFrames(1);
-            int steps = Math.Max(1, (int)Math.Ceiling(Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1)) / 5));
-            for (int i = 1; i <= steps; i++)
-            {
-                View.TouchMoved(x1 + (x2 - x1) * i / steps, y1 + (y2 - y1) * i / steps);
-                View.RunFrames(1);
-            }
-            View.TouchEnded(x2, y2);
-            View.RunFrames(1);
+            View.Drag(x1, y1, x2, y2);
         }
 
         public void Back()
@@ -99,6 +90,9 @@ namespace TaltaVan.Tests
         }
 
         public T Find<T>() where T : CCNode { return Nodes.OfType<T>().FirstOrDefault(); }
+
+        /// <summary>Whether a label of the running scene shows the text.</summary>
+        public bool Shows(string text) { return Nodes.OfType<CCLabelTtf>().Any(l => l.Text == text); }
 
         public void Dispose() { Console.SetOut(console); }
     }

@@ -42,8 +42,6 @@ namespace TaltaVan.Tests
                 .Where(s => s != null).Select(s => s.SpriteName).ToArray();
         }
 
-        static bool Shows(GameDriver game, string text) { return game.Nodes.OfType<CCLabelTtf>().Any(l => l.Text == text); }
-
         // The mode screen's Story button opens the level selector.
         static ScrollablePartMenu Selector(GameDriver game)
         {
@@ -391,8 +389,8 @@ namespace TaltaVan.Tests
                 Win(game, game.Find<Level22>());
                 Assert.NotNull(game.Find<FinalPage>());
                 // 125 s saved and the 4 s of this run, as m:ss.
-                Assert.True(Shows(game, "TIME SPEND: 2:09") && Shows(game, "BALLS DIED: 7") && Shows(game, "LINES MADE: 12"));
-                Assert.True(Shows(game, "LEVELS DONE: 3"));
+                Assert.True(game.Shows("TIME SPEND: 2:09") && game.Shows("BALLS DIED: 7") && game.Shows("LINES MADE: 12"));
+                Assert.True(game.Shows("LEVELS DONE: 3"));
                 Assert.True(GameSettings.ReadSettings().GameIsPassed);
                 game.Tap(400, 240);
                 Assert.IsType<MainPage>(game.Scene);

@@ -40,8 +40,6 @@ namespace TaltaVan.Tests
 
         static int Time(TimeModeLevel level) { return level.timeleft + level.leveltime; }
 
-        static bool Shows(GameDriver game, string text) { return game.Nodes.OfType<CCLabelTtf>().Any(l => l.Text == text); }
-
         static bool Shows(GameDriver game, string text, float x, float y)
         {
             return game.Nodes.OfType<CCLabelTtf>().Any(l => l.Text == text && l.Position == new CCPoint(x, y));
@@ -56,7 +54,7 @@ namespace TaltaVan.Tests
             {
                 var level = OpenTimeMode(game);
                 Assert.Contains(game.Nodes.OfType<CCMenuItemImage>(), i => i.NormalImage.SpriteName == "PlayButton.png");
-                Assert.True(level.timeleft == 29 && Shows(game, "29"));
+                Assert.True(level.timeleft == 29 && game.Shows("29"));
                 Play(game);
                 var ball = level.Balls[0];
                 var start = ball.Position;

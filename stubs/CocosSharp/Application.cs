@@ -131,6 +131,21 @@ namespace CocosSharp
             application.Tasks.Run(() => Director.DispatchTouch(t, 2));
         }
 
+        // Touch began at the first point, moves of at most 5 px a frame, ended at the second point.
+        public void Drag(float x1, float y1, float x2, float y2)
+        {
+            TouchBegan(x1, y1);
+            RunFrames(1);
+            int steps = Math.Max(1, (int)Math.Ceiling(Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1)) / 5));
+            for (int i = 1; i <= steps; i++)
+            {
+                TouchMoved(x1 + (x2 - x1) * i / steps, y1 + (y2 - y1) * i / steps);
+                RunFrames(1);
+            }
+            TouchEnded(x2, y2);
+            RunFrames(1);
+        }
+
         public void PressBack()
         {
             if (!Ended) application.Tasks.Run(() => Director.DispatchKey(CCKeys.Back));
