@@ -223,6 +223,28 @@ namespace TaltaVan.Tests
         }
 
         [Fact]
+        public void AnInvisibilityStepThatOutlivesTheBallEndsOnTheGameOverBoard()
+        {
+            using (var game = new GameDriver())
+            {
+                var level = OpenTimeMode(game);
+                Play(game);
+                var pickup = new Invisibility(level.Balls[0].Position, 20, 20);
+                Touch(game, level, pickup);
+                level.timeleft = 1;
+                game.Wait(2);
+                Assert.Empty(level.Balls);
+                while (pickup.timestamp <= 400)
+                    game.View.RunFrames(1);
+                Assert.True(ShowsSprite(game, "GameOverBoard.png"));
+                game.Tap(490, 190);
+                game.Wait(1);
+                Assert.NotSame(level, game.Find<TimeModeLevel>());
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
         public void TheTimeModePauseResumesOnATapOrBackRetriesAndGoesToTheMainMenu()
         {
             using (var game = new GameDriver())

@@ -61,8 +61,8 @@ namespace TaltaVan.Logic.Modificators
             if (timestamp >= 400)
             {
                 // The equality check makes the ball visible exactly once, even though OnStep keeps
-                // running.
-                if (level is TimeModeLevel && timestamp == 400)
+                // running; once the time has run out the level holds no ball.
+                if (level is TimeModeLevel && timestamp == 400 && level.Balls.Count > 0)
                 {
                     level.Balls[0].Visible = true;
                 }
