@@ -13,7 +13,8 @@ namespace TaltaVan.Tests
     public class StoryTests : IDisposable
     {
         // A level left within 0.2 s of a collision sound keeps its sound slot taken (MyContactListener).
-        public StoryTests() { MusicNode.COLLISION_PERFORMING_COUNT = 0; }
+        // Zone music starts only while no story music is marked as playing.
+        public StoryTests() { MusicNode.COLLISION_PERFORMING_COUNT = 0; Audio.storymodeplay = false; }
 
         public void Dispose() { MusicNode.COLLISION_PERFORMING_COUNT = 0; }
 
@@ -26,13 +27,15 @@ namespace TaltaVan.Tests
                 game.Tap(300, 260);
                 game.Wait(2);
                 var level = game.Find<Level>();
+                Assert.Contains("sound: sounds/MainMusic/Level_track2.wma", game.Output);
                 Assert.Equal("Level 0", ((CCLabelTtf)game.Find<LevelStartMessage>().Children[0]).Text);
                 game.Tap(600, 180);
                 game.Wait(0.5f);
                 game.TakeOutput();
                 game.Drag(380, 190, 480, 290);
                 var stroke = game.Find<RenderTextureSave>();
-                Assert.NotEmpty(stroke.Shapes);
+                // The stroke's last quad reaches the last dot, half the line's width either side.
+                Assert.Contains(stroke.Shapes.Last().Points, p => CCPoint.Distance(p, level.dotsController.dots.Last()) < 6);
                 Assert.Equal(100, stroke.Opacity);
                 Assert.Equal(1, level.Statistics.MinTouches);
                 Assert.Contains("sound: sounds/LevelObjects/Collision/hit_", game.Output);
@@ -53,6 +56,62 @@ namespace TaltaVan.Tests
                 game.Wait(1);
                 Assert.Equal(1, game.Find<Level>().LevelTag);
                 Assert.Contains(1, GameSettings.ReadSettings().AvalibleLevels);
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void TheTutorialGuideRunsToItsEndWithQuadsAcrossItAtItsPremultipliedOpacity()
+        {
+            using (var game = new GameDriver())
+            {
+                game.Wait(8);
+                game.Tap(300, 260);
+                game.Wait(2);
+                game.Tap(600, 180);
+                game.Wait(1.5f);
+                var guide = game.Find<TaltaVan.Logic.Effects.EduNode>();
+                Assert.Equal(new CCPoint(450, 450), guide.Destination);
+                // The dashes and the hand's trail: the first two corners of a quad lie 6 either side of
+                // the guide from (150, 150) to (450, 450); blue at alpha 100.
+                var quads = guide.Children.OfType<CCDrawNode>().SelectMany(n => n.Shapes).ToList();
+                Assert.True(quads.Count > 2);
+                foreach (var quad in quads)
+                {
+                    Assert.Equal(0, quad.Points[0].X - quad.Points[1].X + quad.Points[0].Y - quad.Points[1].Y, 3);
+                    Assert.Equal(12, CCPoint.Distance(quad.Points[0], quad.Points[1]), 3);
+                    Assert.Equal(new[] { 0, 0, 100, 100 }, new int[] { quad.Color.R, quad.Color.G, quad.Color.B, quad.Color.A });
+                }
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void LeavingStoryModeAndComingBackKeepsOneSetOfCollisionSounds()
+        {
+            Audio.LoadStoryModeSounds();
+            Audio.UnloadStoryModeSounds();
+            Audio.LoadStoryModeSounds();
+            var pool = (System.Collections.IList)typeof(Audio).GetField("CollisionSounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            Assert.Equal(4, pool.Count);
+        }
+
+        [Theory]
+        [InlineData(5, 5, 4, 21, typeof(FinalPage))]    // the last level of the last zone
+        [InlineData(1, 0, 4, 4, typeof(LevelSelector))] // the current level of an earlier zone
+        public void TheResultsMenuButtonOnAZonesCurrentLevelLeavesForWhereTheGameGoesNext(int currentZone, int selectedZone, int currentLevel, int tag, Type next)
+        {
+            using (var game = new GameDriver())
+            {
+                var zones = GameDriver.Settings.SharedZoneDirector;
+                zones.CurrentZonePointer = currentZone;
+                zones.SelectedZonePointer = selectedZone;
+                zones.Zones[selectedZone].CurrentLevel = currentLevel;
+                var level = Open(game, tag);
+                Win(game, level, time: 10, deaths: 0, lines: 1);
+                game.Tap(250, 80);
+                game.Wait(0.1f);
+                Assert.Contains(game.Nodes, n => next.IsInstanceOfType(n));
             }
             GameDriver.DeleteSettings();
         }

@@ -53,6 +53,14 @@ namespace Xamarin.GoogleAnalyticsV2.Tracking
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 		
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+		
 #pragma warning disable 0169
 		/// <summary>
 		/// Stored in a static field so the delegate given to native code stays reachable for as

@@ -58,6 +58,14 @@ namespace Xamarin.GoogleAnalyticsV2.Tracking
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 		
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+		
 		/// <summary>
 		/// Static fields keep these callback delegates alive while native code holds pointers to
 		/// them. Each one is created lazily on the first request from the runtime.

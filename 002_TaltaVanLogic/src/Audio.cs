@@ -172,13 +172,11 @@ namespace TaltaVan.Logic
                             {
                                 case 0:
                                     storymodeplay = true;
-                                    // Zones 0 and 1 pass this path without the sounds/ prefix,
-                                    // unlike the other cases and the preload above.
-                                    storymodezone0_1.PlayBackgroundMusic("MainMusic/Level_track2.wma", true);
+                                    storymodezone0_1.PlayBackgroundMusic(s1 + "MainMusic/Level_track2.wma", true);
                                     break;
                                 case 1:
                                     storymodeplay = true;
-                                    storymodezone0_1.PlayBackgroundMusic("MainMusic/Level_track2.wma", true);
+                                    storymodezone0_1.PlayBackgroundMusic(s1 + "MainMusic/Level_track2.wma", true);
                                     break;
                                 case 2:
                                     storymodeplay = true;
@@ -290,21 +288,25 @@ namespace TaltaVan.Logic
         }
         /// <summary>
         /// StoryMode guards the loading, so a second call does not add another four collision
-        /// players; UnloadStoryModeSounds clears the flag but leaves CollisionSounds in place.
+        /// players; UnloadStoryModeSounds clears the flag but leaves CollisionSounds in place, as
+        /// time mode plays them too, so they are added only while the list is empty.
         /// </summary>
         public static void LoadStoryModeSounds()
         {
             if (StoryMode == false)
             {
                 // Collision players share channel 50 with the first modifier and bad coin sounds.
-                CollisionSounds.Add(new CCEffectPlayer());
-                CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_1", 50);
-                CollisionSounds.Add(new CCEffectPlayer());
-                CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_2", 50);
-                CollisionSounds.Add(new CCEffectPlayer());
-                CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_3", 50);
-                CollisionSounds.Add(new CCEffectPlayer());
-                CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_4", 50);
+                if (CollisionSounds.Count == 0)
+                {
+                    CollisionSounds.Add(new CCEffectPlayer());
+                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_1", 50);
+                    CollisionSounds.Add(new CCEffectPlayer());
+                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_2", 50);
+                    CollisionSounds.Add(new CCEffectPlayer());
+                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_3", 50);
+                    CollisionSounds.Add(new CCEffectPlayer());
+                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_4", 50);
+                }
                 LevelEnd.Open(s1 + "MainMusic/Nice.wav", 4);
 
                 DeathByLazer.Open(s1 + "LevelObjects/Lazer.wav", 5);

@@ -36,12 +36,11 @@ namespace TaltaVan.Logic
                 var currentVertex = new CCPoint(dots[i].X, dots[i].Y);
                 var nextVertex = new CCPoint(dots[i + 1].X, dots[i + 1].Y);
 
-                CCPoint[] vertexes = Vertexes(currentVertex, nextVertex, 10, 10);
+                CCPoint[] vertexes = Vertexes(nextVertex, currentVertex, 10, 10);
 
 
-                // The first two corners of each quad are replaced by the last two of the one
-                // before, which closes the gaps between segments. The order is swapped because the
-                // neighbouring quad's corners run the other way.
+                // The first two corners of each quad, at this segment's start, are replaced by the
+                // last two of the one before, at its end, which closes the gaps between segments.
                 if (i != 0)
                 {
                     vertexes[1] = prevVertexes[2];

@@ -71,11 +71,12 @@ namespace TaltaVan.Logic.Effects
             Unschedule(onstep);
         }
         /// <summary>
-        /// Only the alpha changes, so the dashed line is redrawn to pick up the new colour.
+        /// The colour is premultiplied by the new alpha, as the blending expects, and the dashed
+        /// line is redrawn to pick it up.
         /// </summary>
         public void SetLineOpacity(byte A)
         {
-            LineColor = new CCColor4B(LineColor.R, LineColor.G, LineColor.B, A);
+            LineColor = new CCColor4B((byte)(LineColor.R * A / 255), (byte)(LineColor.G * A / 255), (byte)(LineColor.B * A / 255), A);
             Hand.BlendFunc = CCBlendFunc.NonPremultiplied;
             Hand.Opacity = 200;
             drawLine(40);
@@ -99,7 +100,7 @@ namespace TaltaVan.Logic.Effects
                 var p21x = dest.X;
                 var p21y = dest.Y;
 
-                var angle = 90 - Math.Atan2(Math.Abs(dest.Y - orig.Y), Math.Abs(dest.X - orig.X));
+                var angle = Math.PI / 2 - Math.Atan2(dest.Y - orig.Y, dest.X - orig.X);
 
                 p1 = new CCPoint((float)(p20x - BrushWidth * Math.Cos(angle)), (float)(p20y + BrushWidth * Math.Sin(angle)));
                 p2 = new CCPoint((float)(p20x + BrushWidth * Math.Cos(angle)), (float)(p20y - BrushWidth * Math.Sin(angle)));
@@ -155,7 +156,7 @@ namespace TaltaVan.Logic.Effects
             {
                 var next = new CCPoint(prev.X + increment, prev.Y + increment_y);
 
-                var angle = 90 - Math.Atan2(Math.Abs(next.Y - prev.Y), Math.Abs(next.X - prev.X));
+                var angle = Math.PI / 2 - Math.Atan2(next.Y - prev.Y, next.X - prev.X);
 
                 var p20x = prev.X;
                 var p20y = prev.Y;
@@ -173,9 +174,6 @@ namespace TaltaVan.Logic.Effects
 
                 this.LineNode.DrawPolygon(new[] { p1, p2, p4, p3 }, 4, LineColor, 0, LineColor);
                 prev = new CCPoint(prev.X + (increment / alpha), prev.Y + (increment_y / alpha));
-                // Destination is overwritten with each dash's end point, so after the loop it
-                // holds the last dash end rather than the value passed in.
-                Destination = next;
             }
 
         }

@@ -294,15 +294,16 @@ namespace TaltaVan.Logic.LevelObjects
                         }
                     }
                 }
+                else
+                {
+                    window.DefaultDirector.ReplaceScene(new LevelSelector(window));
+                }
             }
             else
             {
                 GameSettings.WriteSettings(GlobalGameSettings.currentSettings);
                 window.DefaultDirector.ReplaceScene(new LevelSelector(window));
             } 
-            // Runs on every path after the branches above, so the scene finally shown is this
-            // level selector.
-            window.DefaultDirector.ReplaceScene(new LevelSelector(window));
         }
         /// <summary>
         /// The argument is not used; the signature allows this method to be used as a callback.

@@ -69,9 +69,7 @@ namespace TaltaVan.Logic.Menu
             CCSprite block6 = new CCSprite("RecBlack.png");
             block6.Position = new CCPoint(480, 300);
             block6.Rotation = 74;
-            // This sets block3's scale again, overriding the 0.7 set above, and leaves block6 at
-            // its default scale.
-            block3.Scale = 0.8f;
+            block6.Scale = 0.8f;
             block6.RunAction(new CCRepeatForever(new CCRotateBy(30, 360)));
 
             CCSprite block7 = new CCSprite("RecBlack.png");

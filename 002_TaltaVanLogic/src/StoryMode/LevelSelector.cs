@@ -777,7 +777,7 @@ namespace TaltaVan.Logic.StoryMode
         {
             if (toClean.Children != null)
             {
-                for (int i = 0; i < toClean.Children.Count; i++)
+                for (int i = toClean.Children.Count - 1; i >= 0; i--)
                 {
                     CCNode child = toClean.Children[i];
                     CleanAllChildrens(child);

@@ -138,8 +138,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
         public override void TouchesMoved(System.Collections.Generic.List<CCTouch> touches, CCEvent touchEvent)
         {
             base.TouchesMoved(touches, touchEvent); 
-            // The hint is moved again only after more than 60 units of finger travel have built up
-            // since the last move; smaller steps only add to dx.
+            // The hint is moved again only once the finger is more than 60 units from where it last
+            // moved it; until then dx holds that distance.
             if (dx > 60)
             {
                 // The slope is taken from absolute deltas, so alfa is always between 0 and 90
@@ -150,41 +150,40 @@ namespace TaltaVan.Logic.StoryMode.Levels
                 CCPoint dest = new CCPoint(0, 0);
                 // koef is -5, so dest lies five times the last stroke length from prev, opposite
                 // to the direction the finger moved. A stroke that is exactly horizontal or
-                // vertical matches no case, so dest stays at 0,0 and is then clamped to the lower
-                // left corner.
-                if (prev.X < touches[0].Location.X && prev.Y < touches[0].Location.Y)
+                // vertical falls in the one case whose bound includes equality.
+                if (prev.X < touches[0].Location.X && prev.Y <= touches[0].Location.Y)
                 {
                     dest = new CCPoint((float)(koef * b * Math.Cos(alfa) + prev.X), (float)(koef * b * Math.Sin(alfa) + prev.Y));
                 }
-                if (prev.X < touches[0].Location.X && prev.Y > touches[0].Location.Y)
+                if (prev.X <= touches[0].Location.X && prev.Y > touches[0].Location.Y)
                 {
                     dest = new CCPoint((float)(koef * b * Math.Cos(alfa) + prev.X), (float)(-koef * b * Math.Sin(alfa) + prev.Y));
                 }
-                if (prev.X > touches[0].Location.X && prev.Y > touches[0].Location.Y)
+                if (prev.X > touches[0].Location.X && prev.Y >= touches[0].Location.Y)
                 {
                     dest = new CCPoint((float)(-koef * b * Math.Cos(alfa) + prev.X), (float)(-koef * b * Math.Sin(alfa) + prev.Y));
                 }
-                if (prev.X > touches[0].Location.X && prev.Y < touches[0].Location.Y)
+                if (prev.X >= touches[0].Location.X && prev.Y < touches[0].Location.Y)
                 {
                     dest = new CCPoint((float)(-koef * b * Math.Cos(alfa) + prev.X), (float)(koef * b * Math.Sin(alfa) + prev.Y));
                 }
                 // These four checks clamp dest so the whole hold texture stays on the 800 by 480
                 // screen.
-                if (dest.X > 800 - hold.ContentSize.Width / 2)
+                if (dest.X > 800 - hold.ScaledContentSize.Width / 2)
                 {
-                    dest.X = 800 - hold.ContentSize.Width / 2;
+                    dest.X = 800 - hold.ScaledContentSize.Width / 2;
                 }
-                if (dest.Y > 480 - hold.ContentSize.Height / 2)
+                if (dest.Y > 480 - hold.ScaledContentSize.Height / 2)
                 {
-                    dest.Y = 480 - hold.ContentSize.Height / 2;
+                    dest.Y = 480 - hold.ScaledContentSize.Height / 2;
                 }
-                if (dest.X < hold.ContentSize.Width / 2)
+                if (dest.X < hold.ScaledContentSize.Width / 2)
                 {
-                    dest.X = hold.ContentSize.Width / 2;
+                    dest.X = hold.ScaledContentSize.Width / 2;
                 }
-                if (dest.Y < hold.ContentSize.Height / 2)
+                if (dest.Y < hold.ScaledContentSize.Height / 2)
                 {
-                    dest.Y = hold.ContentSize.Height / 2;
+                    dest.Y = hold.ScaledContentSize.Height / 2;
                 }
                 // A new 1.8 second move is added on every step without stopping the previous one,
                 // so several move actions can run on the hint at once.
@@ -202,7 +201,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
             }
             else
             {
-                dx += CCPoint.Distance(prev, touches[0].Location);
+                dx = CCPoint.Distance(prev, touches[0].Location);
             }
             // Any drag hides the hand demo. TouchesEnded brings it back after 3 seconds.
             e.Visible = false;
