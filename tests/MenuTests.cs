@@ -316,6 +316,9 @@ namespace TaltaVan.Tests
                 game.Tap(110, 240);
                 Assert.IsType<LevelSelector>(game.Scene);
                 Assert.Equal("Tracker.trackEvent(Level, Quit, 0, 0)", JNIEnv.JavaCalls.Last());
+                // Retry and Menu left no paused level beneath: the main menu that opened the level is next.
+                game.Scene.Window.DefaultDirector.PopScene();
+                Assert.IsType<MainPage>(game.Scene);
             }
         }
 

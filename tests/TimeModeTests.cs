@@ -70,8 +70,14 @@ namespace TaltaVan.Tests
                 Assert.Empty(level.Balls);
                 Assert.True(ShowsSprite(game, "GameOverBoard.png"));
                 Assert.True(Shows(game, level.Score.ToString(), 400, 370) && Shows(game, level.leveltime.ToString(), 455, 330));
+                // The score, the time and the buttons are drawn over the board and its score circle.
+                game.TakeOutput();
+                game.View.Show();
+                var drawn = game.TakeOutput();
+                int circle = drawn.IndexOf("sprite ScoreCircle.png");
+                Assert.All(new[] { "CCLabelTtf at (400,370)", "CCLabelTtf at (455,330)", "sprite Replay.png" }, s => Assert.True(drawn.IndexOf(s) > circle));
                 var saved = GameSettings.ReadSettings();
-                Assert.Equal(level.Score, saved.bestscore);
+                Assert.Equal(Math.Max(level.Score, 0), saved.bestscore);
                 Assert.Equal(level.Score, saved.currentgold);
 
                 game.Tap(320, 190);
@@ -130,9 +136,10 @@ namespace TaltaVan.Tests
                 var level = OpenTimeMode(game);
                 Play(game);
                 Touch(game, level, new GoodCoin(level.Balls[0].Position, 20, 15));
+                Touch(game, level, new GoodCoin(level.Balls[0].Position, 20, 15));
                 level.timeleft = 0;
                 game.Wait(1);
-                Assert.Equal(new[] { 10, 10 }, new[] { GameDriver.Settings.bestscore, GameDriver.Settings.currentgold });
+                Assert.Equal(new[] { 30, 30 }, new[] { GameDriver.Settings.bestscore, GameDriver.Settings.currentgold });
 
                 game.Tap(490, 190);
                 game.Wait(1);
@@ -140,7 +147,7 @@ namespace TaltaVan.Tests
                 Assert.NotSame(level, replay);
                 Assert.Equal(new[] { 0, 30 }, new[] { replay.Score, Time(replay) });
                 Play(game);
-                Touch(game, replay, new GoodCoin(replay.Balls[0].Position, 20, 15));
+                // A lower score keeps the saved best.
                 Touch(game, replay, new GoodCoin(replay.Balls[0].Position, 20, 15));
                 replay.timeleft = 0;
                 game.Wait(1);
@@ -274,6 +281,9 @@ namespace TaltaVan.Tests
                 game.Wait(0.5f);
                 game.Tap(110, 150);
                 Assert.IsType<MainPage>(game.Scene);
+                // Retry and Menu left no paused level or pause screen beneath: the mode screen is next.
+                game.Scene.Window.DefaultDirector.PopScene();
+                Assert.IsType<GameType>(game.Scene);
             }
         }
     }

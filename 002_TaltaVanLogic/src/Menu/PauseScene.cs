@@ -211,8 +211,9 @@ namespace TaltaVan.Logic.Menu
         {
                 Audio.ButtonPress.Play(false);
                 Audio.ChangeVolumeOfMusic(1f * GameLayer.Mute);
-            // Replaces the paused level with a freshly built copy of the same level, so progress
-            // in the current attempt is lost.
+            // Pops this pause scene and replaces the paused level with a freshly built copy of the
+            // same level, so progress in the current attempt is lost.
+            Window.DefaultDirector.PopScene();
             Window.DefaultDirector.ReplaceScene(StoryMode.LevelSelector.getLevelById(LvlTag - 1,Window));
         }
         private void Music_OnButtonTap(object sender)
@@ -257,6 +258,7 @@ namespace TaltaVan.Logic.Menu
                 CCSpriteFrameCache.SharedSpriteFrameCache.RemoveSpriteFrames("images/SpriteSheets/Tutorial.plist");
                 GC.Collect();
                 CCSpriteFrameCache.SharedSpriteFrameCache.AddSpriteFrames("images/SpriteSheets/Fullscreen.plist");
+                Window.DefaultDirector.PopScene();
                 Window.DefaultDirector.ReplaceScene(new StoryMode.LevelSelector(Window));
             }
             catch

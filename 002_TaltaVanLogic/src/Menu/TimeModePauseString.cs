@@ -51,10 +51,13 @@ namespace TaltaVan.Logic.Menu
 
 		private void OnKeyReleased(CCEventKeyboard Event)
 		{
-			// The Back key pops the scene without restarting the laser or level music, unlike the
-			// touch and button paths.
+			// The Back key restarts the level music that the pause stopped, as the touch path does.
 			if (Event.KeyboardState.IsKeyDown(CCKeys.Back))
 			{
+				if (GameIsPausedLayer.who == 2)
+				{
+					Audio.levelMusic.Play(true);
+				}
 				this.Window.DefaultDirector.PopScene();
 			}
 		}
@@ -138,15 +141,17 @@ namespace TaltaVan.Logic.Menu
 		private void Retry_OnButtonTap(object sender)
 		{
 			Audio.ButtonPress.Play(false);
-			// Id 666 is passed to LevelSelector.getLevelById to build the retry level; the new
-			// level is pushed on top of this pause scene, which stays on the stack beneath it.
-			this.Window.DefaultDirector.PushScene(LevelSelector.getLevelById(666, this.Window));
+			// Id 666 is passed to LevelSelector.getLevelById to build the retry level; this pause
+			// scene is popped and the new level replaces the paused one.
+			this.Window.DefaultDirector.PopScene();
+			this.Window.DefaultDirector.ReplaceScene(LevelSelector.getLevelById(666, this.Window));
 		}
 
 		private void ToMainMenu_OnButtonTap(object sender)
 		{
 			Audio.ButtonPress.Play(false);
-			// ReplaceScene swaps only the top scene for the main page.
+			// This pause scene is popped and the paused level is replaced by the main page.
+			this.Window.DefaultDirector.PopScene();
 			this.Window.DefaultDirector.ReplaceScene(new MainPage(Window));
 		}
 

@@ -61,7 +61,7 @@ namespace TaltaVan.Logic.Modificators
                 // the scale back to 1, so the hit circle follows the sprite; the 4-second tint
                 // holds the enlarged state.
                 Player.RunAction(new CCSequence(act, new CCCallFunc(()=>{ball.Radius *= 2;}), new CCTintTo(4,Color.R,Color.G,Color.B), new CCScaleTo(1,1), new CCCallFunc(() => { ball.Radius /=2; })));
-                level.Children.Remove(this);
+                RemoveFromParent(true);
             }
             Audio.PlayModificator();
         }

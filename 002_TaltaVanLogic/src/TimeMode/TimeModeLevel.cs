@@ -346,9 +346,10 @@ namespace TaltaVan.Logic.TimeMode
 
 			Balls.Clear();
 
-			// bestscore is set to this run's score as it is, and the same score is added to the
-			// gold total before the settings are written.
-			GlobalGameSettings.currentSettings.bestscore = Score;
+			// bestscore takes this run's score only when it beats the saved best; the score is
+			// added to the gold total before the settings are written.
+			if (Score > GlobalGameSettings.currentSettings.bestscore)
+				GlobalGameSettings.currentSettings.bestscore = Score;
 			GlobalGameSettings.currentSettings.currentgold += Score;
 			GameSettings.WriteSettings(GlobalGameSettings.currentSettings);
 
@@ -364,21 +365,22 @@ namespace TaltaVan.Logic.TimeMode
 
 			menu.AddChild(replaybtn);
 			menu.AddChild(toMainPageBtn);
-			AddChild(menu);
+			AddChild(menu, 1);
 
 			CCLabelTtf label = new CCLabelTtf("0", "MarkerFelt", 22);
 			label.Position = base.VisibleBoundsWorldspace.Size.Center + new CCPoint(0, 130);
 			label.Text = Score.ToString();
 			label.Color = CCColor3B.Black;
-			AddChild(label);
+			AddChild(label, 1);
 
 			CCLabelTtf label2 = new CCLabelTtf("", "MarkerFelt", 22);
 			label2.Position = base.VisibleBoundsWorldspace.Size.Center+ new CCPoint(55,90);
 			label2.Text = leveltime.ToString();
 			label2.Color = CCColor3B.Black;
-			AddChild(label2);
+			AddChild(label2, 1);
 
-			// Children added later draw on top of earlier ones.
+			// Children added later draw on top of earlier ones; the menu and labels above, at z 1,
+			// stay over the board and the score circle.
 			var board = new CCSprite("GameOverBoard.png");
 			board.Position = base.VisibleBoundsWorldspace.Size.Center;
 			AddChild(board);
