@@ -51,8 +51,17 @@ namespace TaltaVan.Tests
 
                 game.Tap(550, 80);
                 game.Wait(1);
-                Assert.Equal(1, game.Find<Level>().LevelTag);
+                var next = game.Find<Level>();
+                Assert.Equal(1, next.LevelTag);
                 Assert.Contains(1, GameSettings.ReadSettings().AvalibleLevels);
+
+                // There a touch that begins at once after a line clears that line and starts a new one where it begins.
+                game.Tap(600, 180);
+                game.Wait(0.5f);
+                game.Drag(100, 400, 200, 400);
+                game.View.TouchBegan(600, 400);
+                game.View.RunFrames(1);
+                Assert.Equal(new[] { new CCPoint(600, 400) }, next.dotsController.dots);
             }
             GameDriver.DeleteSettings();
         }
