@@ -4,7 +4,9 @@ using CocosSharp;
 using TaltaVan.Logic;
 using TaltaVan.Logic.LevelObjects;
 using TaltaVan.Logic.Menu;
+using TaltaVan.Logic.Modificators;
 using TaltaVan.Logic.StoryMode;
+using TaltaVan.Logic.Walls;
 using Xunit;
 
 namespace TaltaVan.Tests
@@ -12,7 +14,7 @@ namespace TaltaVan.Tests
     /// <summary>Job 5, a story level, and job 6, a level won: results, records and where the game goes next.</summary>
     public class StoryTests : IDisposable
     {
-        // A level left within 0.2 s of a collision sound keeps its sound slot taken (MyContactListener).
+        // A level left within 0.2 s of a collision sound keeps its sound slot taken until the next level starts (MyContactListener).
         public StoryTests() { MusicNode.COLLISION_PERFORMING_COUNT = 0; }
 
         public void Dispose() { MusicNode.COLLISION_PERFORMING_COUNT = 0; }
@@ -206,6 +208,144 @@ namespace TaltaVan.Tests
             GameDriver.DeleteSettings();
         }
 
+        [Fact]
+        public void ALineDrawnAfterAClearedLineStillTurnsTheBall()
+        {
+            using (var game = new GameDriver())
+            {
+                var level = Open(game, 0);
+                game.Tap(600, 180);
+                // A first line away from the ball, cleared 0.3 s after the finger lifts.
+                game.Drag(600, 100, 640, 100);
+                game.Wait(0.3f);
+                Assert.Empty(level.dotsController.dots);
+                game.Drag(380, 190, 480, 290);
+                game.Wait(5);
+                Assert.NotNull(game.Find<LevelResultsScreen>());
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void Level18sBallStartsClearOfTheLeftWallAndBouncesOffIt()
+        {
+            using (var game = new GameDriver())
+            {
+                var ball = Open(game, 17).Balls[0];
+                game.Tap(600, 180);
+                float right = 0;
+                for (int i = 0; i < 60; i++)
+                {
+                    // The left wall spans x 100 to 110.
+                    Assert.True(ball.PositionX + ball.Radius <= 100.5f, "ball at x " + ball.PositionX);
+                    right = Math.Max(right, ball.PositionX + ball.Radius);
+                    game.Wait(1 / 60f);
+                }
+                Assert.True(right > 95);
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void AnErrorInTheBallsWindowCheckKillsTheBallOnce()
+        {
+            using (var game = new GameDriver())
+            {
+                var level = Open(game, 0);
+                // Before Play the ball's body is the world's newest: outside the window it has no
+                // Prev to go back to.
+                level.Balls[0].Position = new CCPoint(-100, 240);
+                game.Wait(0.5f);
+                Assert.Equal(1, level.Statistics.currentDeathes);
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void AToggleShowsItsLightAboveItAndSwitchesOnTheFirstTouchAfterAReset()
+        {
+            using (var game = new GameDriver())
+            {
+                var level = Open(game, 2);
+                var ball = level.Balls[0];
+                var toggle = level.LevelObjects.OfType<Toggle>().First();
+                var light = Light(toggle);
+                Assert.Equal(toggle.Position + new CCPoint(0, 64), light.WorldPosition);
+
+                // The light goes out on the first touch, also after a reset.
+                level.Reset();
+                ball.Position = toggle.Position;
+                toggle.CheckCollision(ball, level);
+                var walls = level.BorderList.OfType<ToggleWall>().ToArray();
+                var both = new Toggle(new CCPoint(200, 300), 40, walls);
+                level.AddChild(both);
+                ball.Position = both.Position;
+                both.CheckCollision(ball, level);
+                game.Wait(0.6f);
+                Assert.Equal(0, light.Opacity);
+                Assert.Equal(0, Light(both).Opacity);
+                Assert.True(walls.All(w => w.Active));
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void ATurretsSwitchShowsOnlyItsOffSpriteOnceTheBallTouchesIt()
+        {
+            using (var game = new GameDriver())
+            {
+                var level = Open(game, 0);
+                var turret = new Turel(new CCPoint(400, 240), 100, level, new CCRect(600, 100, 50, 50));
+                level.AddChild(turret);
+                level.Balls[0].Position = new CCPoint(625, 125);
+                game.Wait(0.1f);
+                var sprites = game.Nodes.OfType<CCSprite>().Select(s => s.SpriteName).ToList();
+                Assert.DoesNotContain("LaserSwitchOn.png", sprites);
+                Assert.Contains("LaserSwitchOff.png", sprites);
+            }
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void ALaserSwitchedOffBeforeAResetCountsAsActiveAndBuzzesAgain()
+        {
+            // Loaded as the main menu's Play loads them; they stay loaded, as in the game.
+            Audio.LoadStoryModeSounds();
+            using (var game = new GameDriver())
+            {
+                var level = Open(game, 17);
+                var ball = level.Balls[0];
+                var lasers = level.Modificators.OfType<Lazer>().ToArray();
+                foreach (var laser in lasers)
+                {
+                    ball.Position = laser.Togle.Center;
+                    laser.Contact(ball, level);
+                }
+                Assert.False(Audio.LazerBzz.Playing);
+                level.Reset();
+                Assert.True(Audio.LazerBzz.Playing);
+                ball.Position = lasers[0].Togle.Center;
+                lasers[0].Contact(ball, level);
+                Assert.Equal(1, GameIsPausedLayer.anylazer);
+                Assert.True(Audio.LazerBzz.Playing);
+            }
+            Audio.LazerBzz.Stop();
+            Audio.lazerplay = false;
+            GameIsPausedLayer.anylazer = 0;
+            GameDriver.DeleteSettings();
+        }
+
+        [Fact]
+        public void AWallsBorderCoversEveryPointAdded()
+        {
+            var wall = new Polygon();
+            wall.AddPoint(new CCPoint(100, 100));
+            wall.AddPoint(new CCPoint(200, 150));
+            wall.AddPoint(new CCPoint(50, 50));
+            var border = wall.Border;
+            Assert.Equal(new[] { 50f, 50f, 200f, 150f }, new[] { border.MinX, border.MinY, border.MaxX, border.MaxY });
+        }
+
         /// <summary>Opens a story level as the level selector does, with its id made available.</summary>
         static Level Open(GameDriver game, int tag)
         {
@@ -224,6 +364,11 @@ namespace TaltaVan.Tests
                 old.RemoveFromParent();
             level.SaveZone.ShowResultScreen(level);
             game.Wait(0.1f);
+        }
+
+        static CCSprite Light(Toggle toggle)
+        {
+            return toggle.Children.OfType<CCSprite>().Single(s => s.SpriteName == "Switch3.png");
         }
 
         static CCLabelTtf Label(GameDriver game, string text)

@@ -98,6 +98,7 @@ namespace TaltaVan.Logic
             image.ScaleY = 2 * radius / ballImageHeight;
             Velocity = velocity;
             Position = position;
+            AddChild(image);
 
             // PhysStuff reads PositionX and PositionY, so Position must be set first.
             PhysStuff(world);
@@ -163,13 +164,13 @@ namespace TaltaVan.Logic
             {
 
                 // A ball outside the window is moved back to the body's previous position. Any
-                // exception in this check, for example with no Window or Prev, kills the ball.
+                // exception in this check, for example with no Window or Prev, kills a living ball.
                 if (!new CCRect(0, 0, Window.WindowSizeInPixels.Width, Window.WindowSizeInPixels.Height).ContainsPoint(this.Position))
                 {
                     SetNewPosition(ballBody.Prev.Position.x * PTM_Ratio, ballBody.Prev.Position.y * PTM_Ratio);
                 }
             }
-            catch { Dead(Parent); }
+            catch { if (!isDead) Dead(Parent); }
 
         }
 

@@ -51,8 +51,10 @@ namespace TaltaVan.Logic
         }
         public void ClearDots()
         {
-            // Destroying the body removes all the line's edge fixtures at once.
+            // Destroying the body removes all the line's edge fixtures at once; the next line's
+            // edges go on a new body.
             LineBody.World.DestroyBody(LineBody);
+            LineBody = LineBody.World.CreateBody(groundBodyDef);
             dots.Clear();
         }
 

@@ -187,6 +187,7 @@ namespace TaltaVan.Logic
 		public Level() : base ()
 		{
 			GameIsPausedLayer.anylazer = 0;
+			MusicNode.COLLISION_PERFORMING_COUNT = 0;
 			scene = Scene;
 			CCEventListenerKeyboard listenerr = new CCEventListenerKeyboard ();
 			listenerr.OnKeyPressed = OnKeyReleased;
@@ -431,7 +432,7 @@ namespace TaltaVan.Logic
 
 						if (Statistics.MinTouches < MinRes.MinTouches) {
 
-								this.Color = new CCColor3B (225, 225, 225);
+								HitsString.Color = new CCColor3B (225, 225, 225);
 
 							}
 						HitsRecord.Text = "Minimum lines: "+MinRes.MinTouches;

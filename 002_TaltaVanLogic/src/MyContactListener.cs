@@ -47,8 +47,7 @@ namespace TaltaVan.Logic
                     }             
             }
 
-            // A ball against a Wall that is also a static body matches both this block and the
-            // next, so it can take two of the five collision slots and play two sounds.
+            // A ball against a Wall that is also a static body is handled by this block only.
             if ((contact.FixtureA.Body.UserData is Wall) && (contact.FixtureB.Body.UserData is Ball) || (contact.FixtureB.Body.UserData is Wall) && (contact.FixtureA.Body.UserData is Ball))
             {
                 // At most five collision sounds are counted as playing at once; each slot is given
@@ -58,14 +57,14 @@ namespace TaltaVan.Logic
                     MusicNode.COLLISION_PERFORMING_COUNT++;
                     Audio.PlayCollision();
                     // If the level is removed before the 0.2 seconds pass, the decrement may never
-                    // run and the shared count stays raised.
+                    // run; the next level starts the shared count from zero.
                     level.ScheduleOnce((float item) =>
                     {
                         MusicNode.COLLISION_PERFORMING_COUNT--;
                     }, 0.2f);
                 }
             }
-            if ((contact.FixtureA.Body.BodyType == b2BodyType.b2_staticBody) && (contact.FixtureB.Body.UserData is Ball) || (contact.FixtureB.Body.BodyType == b2BodyType.b2_staticBody) && (contact.FixtureA.Body.UserData is Ball))
+            else if ((contact.FixtureA.Body.BodyType == b2BodyType.b2_staticBody) && (contact.FixtureB.Body.UserData is Ball) || (contact.FixtureB.Body.BodyType == b2BodyType.b2_staticBody) && (contact.FixtureA.Body.UserData is Ball))
             {
                 if (MusicNode.COLLISION_PERFORMING_COUNT < 5)
                 {

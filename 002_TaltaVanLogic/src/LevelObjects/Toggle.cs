@@ -15,7 +15,6 @@ namespace TaltaVan.Logic.LevelObjects
         private bool active = true;
         public Toggle(CCPoint Position, int radius, ISwitcheble ToSwitch)
         {
-            // Light is created only by this constructor; the array constructor leaves it null.
             this.active = true;
             this.Position = Position;
             this.Radius = radius;
@@ -25,7 +24,7 @@ namespace TaltaVan.Logic.LevelObjects
             togle = new CCSprite("Switch1.png");
             Light = new CCSprite("Switch3.png");
             // The light sits above the switch by the base sprite's height.
-            Light.Position = Position + new CCPoint(0, togle.ScaledContentSize.Height);
+            Light.Position = new CCPoint(0, togle.ScaledContentSize.Height);
             base.AddChild(Light);
             base.AddChild(stick, 1);
             var width = togle.ContentSize.Width;
@@ -45,6 +44,9 @@ namespace TaltaVan.Logic.LevelObjects
             stick = new CCSprite("Switch2.png");
             stick.AnchorPoint = new CCPoint(0.5f, 0.5f);
             togle = new CCSprite("Switch.png");
+            Light = new CCSprite("Switch3.png");
+            Light.Position = new CCPoint(0, togle.ScaledContentSize.Height);
+            base.AddChild(Light);
             var width = togle.ContentSize.Width;
             var height = togle.ContentSize.Height;
             base.AddChild(stick, 1);
@@ -55,14 +57,11 @@ namespace TaltaVan.Logic.LevelObjects
         public override void Reset()
         {
             
-            // Flips active, not sets it, so calling Reset twice restores the state.
-            active = !active;
+            active = true;
             this.RemoveChild(togle,true);
            
             stick.RunAction(new CCEaseBounceIn(new CCRotateTo(0.5f, 0)));
             base.AddChild(togle);
-            // Light is null when the array constructor was used, so this line needs the
-            // single-target constructor.
             Light.Opacity = 255;
         }
 

@@ -52,11 +52,11 @@ namespace TaltaVan.Logic.LevelObjects
             {
                 // shooting is never set back to true, so turning the turret off is permanent.
                 isActive = false;
-                level.BackLayer.RemoveChild(togle, true);
+                level.RemoveChild(togle, true);
                  togle = new CCSprite("LaserSwitchOff.png");
                  togle.Position = Togle.Center;
                 shooting = false;
-                level.BackLayer.AddChild(togle);
+                level.AddChild(togle);
                 
             }
             return true;

@@ -130,7 +130,17 @@ namespace TaltaVan.Logic.Modificators
 
         public override void Reset()
         {
-            // Reset does not increment anylazer, so the buzz count is not restored here.
+            // A laser that was switched off counts as active again, and restarts the buzz if it
+            // stopped.
+            if (!Active)
+            {
+                GameIsPausedLayer.anylazer++;
+                if (Audio.lazerplay == false)
+                {
+                    Audio.lazerplay = true;
+                    Audio.LazerBzz.Play(true);
+                }
+            }
             Active = true;
             this.RemoveChild(togle, true);
             Light.Opacity = 255;

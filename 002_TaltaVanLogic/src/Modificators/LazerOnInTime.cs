@@ -26,6 +26,11 @@ namespace TaltaVan.Logic.Modificators
             togle = new CCSprite("LaserSwitchOn.png");
             // Reactivation counts as a live laser again, matching the decrement on switch-off.
             GameIsPausedLayer.anylazer++;
+            if (Audio.lazerplay == false)
+            {
+                Audio.lazerplay = true;
+                Audio.LazerBzz.Play(true);
+            }
             togle.Position = Togle.Center;
             AddChild(togle);
         }
@@ -40,9 +45,12 @@ namespace TaltaVan.Logic.Modificators
                     CCSimpleAudioEngine.SharedEngine.PlayEffect("sounds/Others/LazerOff.wav", false);
                     GameIsPausedLayer.anylazer--;
                 }
-                // Stops every looping effect, including the shared buzz, whether or not other
-                // lasers are active.
-                CCSimpleAudioEngine.SharedEngine.StopAllLoopingEffects();
+                // The shared buzz stops only when no other laser is active.
+                if (GameIsPausedLayer.anylazer == 0)
+                {
+                    Audio.LazerBzz.Stop();
+                    Audio.lazerplay = false;
+                }
 
                 Active = false;
                 RemoveChild(togle, true);

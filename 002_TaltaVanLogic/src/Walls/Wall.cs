@@ -120,12 +120,14 @@ namespace TaltaVan.Logic.Walls
 			{
 				if (p.X < _rect.Origin.X)
 				{
-					// Moving the origin left or down without widening the size shifts the far edge
-					// as well.
+					// Moving the origin left or down widens the size by as much, so the far edge
+					// stays.
+					_rect.Size.Width += _rect.Origin.X - p.X;
 					_rect.Origin.X = p.X;
 				}
 				if (p.Y < _rect.Origin.Y)
 				{
+					_rect.Size.Height += _rect.Origin.Y - p.Y;
 					_rect.Origin.Y = p.Y;
 				}
 				if (p.X > _rect.Origin.X + _rect.Size.Width)
@@ -303,7 +305,7 @@ namespace TaltaVan.Logic.Walls
 		/// </summary>
 		public void Activate()
 		{
-			RunAction(new CCFadeTo(0.5f, 230));
+			RunAction(new CCFadeTo(0.5f, 170));
 			Active = false;
 		}
 

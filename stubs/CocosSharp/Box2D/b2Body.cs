@@ -93,15 +93,10 @@ namespace Box2D.Dynamics
             this.angle = angle;
         }
 
-        // A fixture on a destroyed body puts the body back into the world, so it collides again.
+        // A fixture on a destroyed body stays out of the world: it does not collide.
         public b2Fixture CreateFixture(b2FixtureDef def)
         {
             var fixture = new b2Fixture(this, def, World.nextFixtureId++);
-            if (destroyed)
-            {
-                destroyed = false;
-                World.Link(this);
-            }
             fixtures.Add(fixture);
             return fixture;
         }

@@ -61,9 +61,9 @@ namespace TaltaVan.Logic.StoryMode.Levels
                 BorderList.Add(border);
             }
 
-            // The ball has radius 20 where the other levels use 25, and starts at (100, 100), the
-            // x at which the left wall begins, moving right.
-            Balls.Add(new Ball(new CCPoint(100, 100), new CCPoint(8, 0), dotsController, 20, new CCSprite(GetBallForZone), _world));            
+            // The ball has radius 20 where the other levels use 25, and starts at (50, 100),
+            // between the screen's left edge and the left wall, moving right.
+            Balls.Add(new Ball(new CCPoint(50, 100), new CCPoint(8, 0), dotsController, 20, new CCSprite(GetBallForZone), _world));            
                        
             // A larger, 70 by 70 mine sits over the right shelf at (500, 420), moving vertically
             // with 0.3 as its second argument.
