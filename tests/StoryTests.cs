@@ -76,9 +76,7 @@ namespace TaltaVan.Tests
         {
             using (var game = new GameDriver())
             {
-                game.Wait(8);
-                game.Tap(300, 260);
-                game.Wait(2);
+                Open(game, 0);
                 game.Tap(600, 180);
                 game.Wait(1.5f);
                 var guide = game.Find<TaltaVan.Logic.Effects.EduNode>();
