@@ -183,8 +183,7 @@ namespace Xamarin.GoogleAnalyticsV2.Tracking
 			if (id_getInstance_Landroid_content_Context_ == IntPtr.Zero)
 				id_getInstance_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getInstance", "(Landroid/content/Context;)Lcom/google/analytics/tracking/android/GoogleAnalytics;");
 			// The returned instance reference is owned by the wrapper through TransferLocalRef.
-			global::Xamarin.GoogleAnalyticsV2.Tracking.GoogleAnalytics __ret = global::Java.Lang.Object.GetObject<global::Xamarin.GoogleAnalyticsV2.Tracking.GoogleAnalytics> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getInstance_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Xamarin.GoogleAnalyticsV2.Tracking.GoogleAnalytics> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getInstance_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static IntPtr id_getInstance_Landroid_content_Context_;
@@ -203,8 +202,7 @@ namespace Xamarin.GoogleAnalyticsV2.Tracking
 			// The Java string is copied into a managed string, and the incoming reference stays
 			// with Java.
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetTracker (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetTracker (p0));
 		}
 #pragma warning restore 0169
 

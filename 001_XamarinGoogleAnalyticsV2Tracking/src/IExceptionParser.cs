@@ -86,8 +86,7 @@ namespace Xamarin.GoogleAnalyticsV2.Tracking
 			IExceptionParser __this = global::Java.Lang.Object.GetObject<IExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Throwable p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (native_p1, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.NewString (__this.GetDescription (p0, p1));
-			return __ret;
+			return JNIEnv.NewString (__this.GetDescription (p0, p1));
 		}
 		
 		IntPtr id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_;
