@@ -26,7 +26,7 @@ namespace TaltaVan.Logic.LevelObjects
             base.Schedule(OnStep);
         }
 
-        private void OnStep(float obj)
+        private void OnStep(float dt)
         {
             Position += vel;
         }
@@ -51,7 +51,7 @@ namespace TaltaVan.Logic.LevelObjects
                         lvel.LevelObjects.Remove(this);
                         RemoveFromParent();
                     }
-                    catch(Exception exajg) { }
+                    catch(Exception) { }
                 }
             }
             return base.CheckCollision(ball, level);

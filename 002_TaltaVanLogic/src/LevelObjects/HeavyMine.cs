@@ -60,7 +60,7 @@ namespace TaltaVan.Logic.LevelObjects
         public void Run()
         {
             // Movement starts only when Run is called. The constructors do not schedule it.
-            Schedule(new System.Action<float>(OnStep));
+            Schedule(OnStep);
         }
         public HeavyMine(CCPoint StartPoint, float totalVelocity, Aligment direction, CCSize size, float Min, float Max)
             : this(StartPoint, totalVelocity, direction, size)

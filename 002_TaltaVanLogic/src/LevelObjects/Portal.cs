@@ -23,10 +23,10 @@ namespace TaltaVan.Logic.LevelObjects
             this.isActive = true;
             // Draw is called once here. The scheduled OnStep does nothing.
             Draw();
-            Schedule(new System.Action<float>(OnStep));
+            Schedule(OnStep);
         }
         LevelObject Meta;
-        private void OnStep(float obj)
+        private void OnStep(float dt)
         {
         }
         public override bool CheckCollision(LevelObject ball, Level level)

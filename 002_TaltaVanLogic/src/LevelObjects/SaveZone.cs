@@ -38,7 +38,6 @@ namespace TaltaVan.Logic.LevelObjects
             Active = active;
             NextLevel = NextLevelTag;
             lvl = level;
-            var bokal = (float)Math.Sqrt(2) / 2;
             string clr = "1";
             try
             {
@@ -136,12 +135,12 @@ namespace TaltaVan.Logic.LevelObjects
                     {
                         // Zone music is stopped on both outcomes, moving to a new zone or to the
                         // ending.
-                        bool m = GlobalGameSettings.currentSettings.SharedZoneDirector.OpenNextZone();
+                        bool isThereNextZone = GlobalGameSettings.currentSettings.SharedZoneDirector.OpenNextZone();
                         Audio.lazerplay = false;
                         Audio.LazerBzz.Stop();
                         Audio.storymodeplay = false;
                         Audio.StopStoryMode();
-                        if (m)
+                        if (isThereNextZone)
                         {
                             if (!GlobalGameSettings.currentSettings.AvalibleLevels.Contains(GlobalGameSettings.currentSettings.SharedZoneDirector.CurrentZone.ZoneLevels[0]))
                                 GlobalGameSettings.currentSettings.AvalibleLevels.Add(GlobalGameSettings.currentSettings.SharedZoneDirector.CurrentZone.ZoneLevels[0]);
@@ -150,11 +149,10 @@ namespace TaltaVan.Logic.LevelObjects
                             GameSettings.WriteSettings(GlobalGameSettings.currentSettings);
                             var scene = window.DefaultDirector.RunningScene;
                       
-                            WhereToGo where = WhereToGo.ToLevelSelectorNewZone;
                             ZoneDirector director = GlobalGameSettings.currentSettings.SharedZoneDirector;
                             // The assignment inside the call raises SelectedZonePointer by one and
                             // passes the new value to the Loader.
-                            scene.AddChild(new Loader(where, director.SelectedZonePointer = director.SelectedZonePointer + 1));
+                            scene.AddChild(new Loader(WhereToGo.ToLevelSelectorNewZone, director.SelectedZonePointer = director.SelectedZonePointer + 1));
 
                             GC.Collect();
                         }
@@ -249,8 +247,8 @@ namespace TaltaVan.Logic.LevelObjects
             {
                 if (GlobalGameSettings.currentSettings.SharedZoneDirector.CurrentZonePointer == GlobalGameSettings.currentSettings.SharedZoneDirector.SelectedZonePointer)
                 {
-                    bool m = zone.OpenNextLevel();
-                    if (m)
+                    bool isThereNextLevel = zone.OpenNextLevel();
+                    if (isThereNextLevel)
                     {
                         if (!GlobalGameSettings.currentSettings.AvalibleLevels.Contains(zone.ZoneLevels[zone.CurrentLevel]))
                             GlobalGameSettings.currentSettings.AvalibleLevels.Add(zone.ZoneLevels[zone.CurrentLevel]);
@@ -259,13 +257,13 @@ namespace TaltaVan.Logic.LevelObjects
                     }
                     else
                     {
-                        bool m1 = GlobalGameSettings.currentSettings.SharedZoneDirector.OpenNextZone();
+                        bool isThereNextZone = GlobalGameSettings.currentSettings.SharedZoneDirector.OpenNextZone();
                         Audio.lazerplay = false;
                         Audio.LazerBzz.Stop();
                         Audio.storymodeplay = false;
                         Audio.StopStoryMode();
                         Audio.StopAll(); 
-                        if (m1)
+                        if (isThereNextZone)
                         {
                             if (!GlobalGameSettings.currentSettings.AvalibleLevels.Contains(GlobalGameSettings.currentSettings.SharedZoneDirector.CurrentZone.ZoneLevels[0]))
                                 GlobalGameSettings.currentSettings.AvalibleLevels.Add(GlobalGameSettings.currentSettings.SharedZoneDirector.CurrentZone.ZoneLevels[0]);

@@ -27,8 +27,6 @@ namespace TaltaVan.Logic.LevelObjects
             Light.Position = new CCPoint(0, togle.ScaledContentSize.Height);
             base.AddChild(Light);
             base.AddChild(stick, 1);
-            var width = togle.ContentSize.Width;
-            var height = togle.ContentSize.Height;
 
             togle.Scale = 0.75f;
             stick.Scale = 0.7f;
@@ -47,8 +45,6 @@ namespace TaltaVan.Logic.LevelObjects
             Light = new CCSprite("Switch3.png");
             Light.Position = new CCPoint(0, togle.ScaledContentSize.Height);
             base.AddChild(Light);
-            var width = togle.ContentSize.Width;
-            var height = togle.ContentSize.Height;
             base.AddChild(stick, 1);
             togle.Scale =  0.7f;
             stick.Scale =  0.7f;

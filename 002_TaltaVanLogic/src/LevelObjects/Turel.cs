@@ -63,7 +63,7 @@ namespace TaltaVan.Logic.LevelObjects
         }
 
         private CCRotateBy freeAction;
-        private void step(float obj)
+        private void step(float dt)
         {
             foreach (var ball in level.Balls)
             {
@@ -76,7 +76,7 @@ namespace TaltaVan.Logic.LevelObjects
                 {
                     if (freeAction == null)
                     {
-                        freeAction = new CCRotateBy(CCRandom.GetRandomInt(0, 3) + CCRandom.Float_0_1(), (float)CCRandom.GetRandomInt(-360, 360));
+                        freeAction = new CCRotateBy(CCRandom.GetRandomInt(0, 3) + CCRandom.Float_0_1(), CCRandom.GetRandomInt(-360, 360));
                         RunAction(freeAction);
                     }
 

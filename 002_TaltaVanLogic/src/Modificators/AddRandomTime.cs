@@ -25,8 +25,8 @@ namespace TaltaVan.Logic.Modificators
 			this.radius = rad;
 			this.Position = position;
 			this.Skin = new CCSprite("Clock");
-			((this.Skin as CCSprite)).BlendFunc = CCBlendFunc.NonPremultiplied;
-			this.AddChild((CCSprite)this.Skin);
+			(this.Skin as CCSprite).BlendFunc = CCBlendFunc.NonPremultiplied;
+			this.AddChild(this.Skin);
 			// The rotation is on the node, so the skin child turns with it.
 			this.AddAction(new CCRepeatForever(new CCRotateBy(0.1f, 0f, 10f)), false);
 			float contentSizeX = this.Skin.ContentSize.Width;
@@ -64,7 +64,7 @@ namespace TaltaVan.Logic.Modificators
 				// The pickup leaves the level's list so it is not hit again, and is taken off the
 				// level's child collection.
 				timelvl.Modificators.Remove(this);
-				((CCNode)level).Children.Remove(this);
+				level.Children.Remove(this);
 				// Next(-20, 30) yields -20 to 29, so this pickup can also take time away.
 				timelvl.timeleft += rand.Next(-20, 30);
 			}

@@ -27,8 +27,8 @@ namespace TaltaVan.Logic.Modificators
 			// This node is overwritten right away by the sprite on the next line.
 			this.Skin = new CCNode();
 			this.Skin = new CCSprite("TimeMod");
-			((this.Skin as CCSprite)).BlendFunc = CCBlendFunc.NonPremultiplied;
-			this.AddChild((CCSprite)this.Skin);
+			(this.Skin as CCSprite).BlendFunc = CCBlendFunc.NonPremultiplied;
+			this.AddChild(this.Skin);
 			this.AddAction(new CCRepeatForever(new CCRotateBy(2f, 360f)), false);
 		}
 

@@ -21,13 +21,12 @@ namespace TaltaVan.Logic.Modificators
 			this.radius = rad;
 			this.Position = position;
 			this.Skin = new CCSprite("coinanti");
-			((this.Skin as CCSprite)).BlendFunc = CCBlendFunc.NonPremultiplied;
+			(this.Skin as CCSprite).BlendFunc = CCBlendFunc.NonPremultiplied;
 			this.AddChild(this.Skin);
-			float sz = Skin.ContentSize.Width;
-			float sz2 = Skin.ContentSize.Height;
-			this.radius = this.radius;
-			this.Skin.ScaleX = (2f * this.radius / sz);
-			this.Skin.ScaleY = (2f * this.radius / sz2);
+			float width = Skin.ContentSize.Width;
+			float height = Skin.ContentSize.Height;
+			this.Skin.ScaleX = (2f * this.radius / width);
+			this.Skin.ScaleY = (2f * this.radius / height);
 			this.AddAction(new CCRepeatForever(new CCRotateBy(5f, 360f)), false);
 		}
 

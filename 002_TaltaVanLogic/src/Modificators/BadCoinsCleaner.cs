@@ -43,7 +43,7 @@ namespace TaltaVan.Logic.Modificators
 				TimeModeLevel timelvl = level as TimeModeLevel;
 				// The index steps back after each removal so that the next item, which shifts into
 				// the freed slot, is not skipped.
-				for (int i = 0; i < ((timelvl).Modificators.Count); i++)
+				for (int i = 0; i < timelvl.Modificators.Count; i++)
 				{
 					Modificator modificator = timelvl.Modificators[i];
 					if (modificator is BadCoin)

@@ -30,11 +30,11 @@ namespace TaltaVan.Logic.Modificators
             this.radius = rad;
             this.Position = position;
             this.Skin = new CCSprite("Cell");
-            float sz = Skin.ContentSize.Width;
-            float sz2 = Skin.ContentSize.Height;
+            float width = Skin.ContentSize.Width;
+            float height = Skin.ContentSize.Height;
             // The skin is scaled so its width and height equal the collision diameter.
-            this.Skin.ScaleX = (2f * this.radius / sz);
-            this.Skin.ScaleY = (2f * this.radius / sz2);
+            this.Skin.ScaleX = (2f * this.radius / width);
+            this.Skin.ScaleY = (2f * this.radius / height);
             this.AddChild(this.Skin);
             this.AddAction(new CCRepeatForever(new CCRotateBy(2f, 360f)), false);
         }
@@ -46,10 +46,10 @@ namespace TaltaVan.Logic.Modificators
             this.radius = rad;
             this.Position = position;
             this.Skin = new CCSprite("Cell");
-            float sz = Skin.ContentSize.Width;
-            float sz2 = Skin.ContentSize.Height;
-            this.Skin.ScaleX = (2f * this.radius / sz);
-            this.Skin.ScaleY = (2f * this.radius / sz2);
+            float width = Skin.ContentSize.Width;
+            float height = Skin.ContentSize.Height;
+            this.Skin.ScaleX = (2f * this.radius / width);
+            this.Skin.ScaleY = (2f * this.radius / height);
             this.AddChild(this.Skin);
             this.AddAction(new CCRepeatForever(new CCRotateBy(2f, 360f)), false);
         }
@@ -94,7 +94,7 @@ namespace TaltaVan.Logic.Modificators
 					})
 				)
 			);
-            ((CCNode)level).Children.Remove(this);
+            level.Children.Remove(this);
         }
     }
 }

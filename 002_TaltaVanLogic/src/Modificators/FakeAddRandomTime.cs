@@ -33,10 +33,10 @@ namespace TaltaVan.Logic.Modificators
             this.Skin = new CCSprite("Clock");
             this.AddChild(this.Skin);
             this.AddAction(new CCRepeatForever(new CCRotateBy(2f, 360f)), false);
-            float sz = Skin.ContentSize.Width;
-            float sz2 = Skin.ContentSize.Height;
-            this.Skin.ScaleX = (2f * this.radius / sz);
-            this.Skin.ScaleY = (2f * this.radius / sz2);
+            float width = Skin.ContentSize.Width;
+            float height = Skin.ContentSize.Height;
+            this.Skin.ScaleX = (2f * this.radius / width);
+            this.Skin.ScaleY = (2f * this.radius / height);
         }
 
         public override bool Contact(Ball ball, Level level)
@@ -63,7 +63,7 @@ namespace TaltaVan.Logic.Modificators
                 timelvl.Modificators.Remove(this);
                 // The decoy grants 27 seconds now, and a per-frame step later takes it back.
                 timelvl.timeleft += 27;
-                ((CCNode)level).Children.Remove(this);
+                level.Children.Remove(this);
                 // Scheduling runs on this node, which has just been taken off the level's child
                 // collection.
                 this.Schedule(OnStep);
@@ -78,14 +78,14 @@ namespace TaltaVan.Logic.Modificators
 
             // Counts frames, not seconds; at 60 frames per second, 400 frames is about 6.7
             // seconds.
-            if ((this.timestamp >= 400))
+            if (this.timestamp >= 400)
 			{
 				if (level is TimeModeLevel)
 				{
 					TimeModeLevel timelvl = level as TimeModeLevel;
 					// The penalty is applied only on the frame where the count equals 400, so it
 					// fires once. Next(0, 15) adds 0 to 14, so the net change is 0 to -14 seconds.
-					if ((this.timestamp == 400))
+					if (this.timestamp == 400)
 					{
 						// The step stays scheduled after the penalty, so timestamp keeps rising.
 						timelvl.timeleft -= 27 + rand.Next(0, 15);

@@ -32,8 +32,8 @@ namespace TaltaVan.Logic.Modificators
 			{
 				BlendFunc = CCBlendFunc.NonPremultiplied
 			};
-			float sz = Skin.ContentSize.Width;
-			float sz2 = Skin.ContentSize.Height;
+			float width = Skin.ContentSize.Width;
+			float height = Skin.ContentSize.Height;
 			// These four moves trace a 10-unit square each second, but the repeating action built
 			// from them is never run.
 			CCMoveBy act = new CCMoveBy(1f, new CCPoint(10f, 0f));
@@ -46,11 +46,10 @@ namespace TaltaVan.Logic.Modificators
                 act3,
                 act4
             }));
-			this.radius = this.radius;
 			// The extra 0.2 makes the skin larger than the collision circle, which stays at
 			// radius.
-			this.Skin.ScaleX = (2f * this.radius / sz + 0.2f);
-			this.Skin.ScaleY = (2f * this.radius / sz2 + 0.2f);
+			this.Skin.ScaleX = (2f * this.radius / width + 0.2f);
+			this.Skin.ScaleY = (2f * this.radius / height + 0.2f);
 			this.AddChild(this.Skin);
 			CCRepeatForever act5 = new CCRepeatForever(new CCRotateBy(0.1f, 0f, 5f));
 			// Only this spin, 10 degrees on the Y axis every 0.1 seconds, is run; act5 is never

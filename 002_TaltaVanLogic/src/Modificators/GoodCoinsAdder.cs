@@ -91,7 +91,7 @@ namespace TaltaVan.Logic.Modificators
             this.Schedule(this.OnStep);
         }
 
-        private void OnStep(float obj)
+        private void OnStep(float dt)
         {
             // The 20-frame wait lets the coins finish part of their flight before the level starts
             // testing them for contact.

@@ -18,7 +18,7 @@ namespace TaltaVan.Logic.Modificators
     {
         public float Price;
         private CCFiniteTimeAction act;
-        Ball b;
+        Ball touchedBall;
         public Ball Fakeball;
         private Level level;
         public int timestamp;
@@ -40,7 +40,7 @@ namespace TaltaVan.Logic.Modificators
             if (Lazer.Rast(ball.Position, this.Position) <= (ball.Radius + radius))
             {
                 // Keeps the touching ball so OnStep can halve its radius later.
-                b = ball;
+                touchedBall = ball;
                 return true;
             }
             else
@@ -68,7 +68,7 @@ namespace TaltaVan.Logic.Modificators
         void BackSize(float dt)
         {
             this.done = true;
-            b.Radius = b.Radius / 2;
+            touchedBall.Radius = touchedBall.Radius / 2;
         }
         bool done;
         public void OnStep(float dt)
@@ -93,7 +93,7 @@ namespace TaltaVan.Logic.Modificators
                     if (this.level.GetActionState(0).IsDone && done != true)
                     {
                         done = true;
-                        b.Radius /= 2;
+                        touchedBall.Radius /= 2;
                         RemoveFromParent(true);
                     }
             }

@@ -51,39 +51,38 @@ namespace TaltaVan.Logic.Modificators
             Light.Position = Togle.Center + new CCPoint(0, togle.ScaledContentSize.Height);
             this.AddChild(Light);
             this.AddChild(togle);
-            CCPoint center2 = CCPoint.Midpoint(Ray, Center);
             
-            var n = new CCSprite("Laser.png");
-            n.BlendFunc = CCBlendFunc.NonPremultiplied;
-            n.AnchorPoint = new CCPoint(0.3f,0.5f);
-            n.Position = new CCPoint(Ray);
+            var raySprite = new CCSprite("Laser.png");
+            raySprite.BlendFunc = CCBlendFunc.NonPremultiplied;
+            raySprite.AnchorPoint = new CCPoint(0.3f,0.5f);
+            raySprite.Position = new CCPoint(Ray);
             // Angle of the beam from Ray toward Center, in degrees, mirrored about 90. For example
             // 45 becomes 135 and 120 becomes 60; exactly 90 is unchanged.
-            Double d = CCMathHelper.ToDegrees((float) Math.Atan2(Center.Y - Ray.Y, Center.X - Ray.X));
-            if (d < 90)
+            Double angle = CCMathHelper.ToDegrees((float) Math.Atan2(Center.Y - Ray.Y, Center.X - Ray.X));
+            if (angle < 90)
             {
-                d = Math.Abs(90 - d) + 90;
+                angle = Math.Abs(90 - angle) + 90;
             }
             else
             {
-                if (d > 90)
+                if (angle > 90)
                 {
-                    d = 90 - Math.Abs(90 - d);
+                    angle = 90 - Math.Abs(90 - angle);
                 }
             }
-            n.RotationX = (float)d;
-            n.RotationY = (float)d;
+            raySprite.RotationX = (float)angle;
+            raySprite.RotationY = (float)angle;
 
-            var l = new CCSprite("Laser.png");
-            l.BlendFunc = CCBlendFunc.NonPremultiplied;
-            l.AnchorPoint = new CCPoint(0.5f, 0.5f);
-            l.Position = new CCPoint(Center);
+            var centerSprite = new CCSprite("Laser.png");
+            centerSprite.BlendFunc = CCBlendFunc.NonPremultiplied;
+            centerSprite.AnchorPoint = new CCPoint(0.5f, 0.5f);
+            centerSprite.Position = new CCPoint(Center);
             // The sprite at Center faces the opposite way to the one at Ray.
-            l.RotationX = n.RotationX - 180;
-            l.RotationY = n.RotationX - 180;
+            centerSprite.RotationX = raySprite.RotationX - 180;
+            centerSprite.RotationY = raySprite.RotationX - 180;
 
-            this.AddChild(n);
-            this.AddChild(l);
+            this.AddChild(raySprite);
+            this.AddChild(centerSprite);
         }
 
         public void UpdateLightning()
@@ -179,7 +178,7 @@ namespace TaltaVan.Logic.Modificators
 
         public static Double Rast(CCPoint a, CCPoint b)
         {
-           return (Double) Math.Sqrt(((Double) ((a.X - b.X)*(a.X - b.X) + (a.Y - b.Y)*(a.Y - b.Y))));
+           return Math.Sqrt((a.X - b.X)*(a.X - b.X) + (a.Y - b.Y)*(a.Y - b.Y));
         }
     }
 }

@@ -30,7 +30,7 @@ namespace TaltaVan.Logic.Walls
 			VelChanger = 1;
 		}
 
-		public virtual void GetNewVelocity(Ball obj)
+		public virtual void GetNewVelocity(Ball ball)
 		{
 		}
 
@@ -263,7 +263,7 @@ namespace TaltaVan.Logic.Walls
 			Schedule(Step);
 		}
 
-		private void Step(float obj)
+		private void Step(float dt)
 		{
 			node.Clear();
 			// The border alpha is Opacity minus 170, so at 170 the border is fully transparent.
