@@ -29,10 +29,10 @@ namespace TaltaVan.Logic.Effects
             // Both draw nodes blend with ONE / ONE_MINUS_SRC_ALPHA, which expects premultiplied
             // colour.
             LineNode = new CCDrawNode();
-            LineNode.BlendFunc = new CCBlendFunc((int)CCOGLES.GL_ONE, (int)CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
+            LineNode.BlendFunc = new CCBlendFunc(CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
 
             solidLineDrawNode = new CCDrawNode();
-            solidLineDrawNode.BlendFunc = new CCBlendFunc((int)CCOGLES.GL_ONE, (int)CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
+            solidLineDrawNode.BlendFunc = new CCBlendFunc(CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
 
             Hand = new CCSprite("TutorialHand.png");
             Hand.AnchorPoint = new CCPoint(0.9f, 0.9f);
@@ -123,7 +123,7 @@ namespace TaltaVan.Logic.Effects
             Hand.RunAction(new CCRepeatForever(new CCSequence(
                 new CCCallFunc(() => Schedule(DrawLineToHand)),
                 new CCMoveTo(1, Origin),
-                new CCScaleTo((float)0.3, prevScale - 0.2f),
+                new CCScaleTo(0.3f, prevScale - 0.2f),
                 new CCMoveTo(1, Destination),
                 new CCMoveTo(2, Destination),
                 new CCCallFunc(() => Unschedule(DrawLineToHand)),

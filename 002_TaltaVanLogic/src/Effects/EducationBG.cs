@@ -29,8 +29,8 @@ namespace TaltaVan.Logic.Effects
         CCColor4B col = new CCColor4B(209, 217, 236, 255);
         public EducationBG() : base()
         {
-            // 1 and 771 are GL ONE and ONE_MINUS_SRC_ALPHA, blending premultiplied alpha.
-            BlendFunc = new CCBlendFunc(1, 771);
+            // ONE and ONE_MINUS_SRC_ALPHA blend premultiplied alpha.
+            BlendFunc = new CCBlendFunc(CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
             int i = 0;
             for (int x=dw; x<w; x+=dw)
             {             
@@ -65,7 +65,7 @@ namespace TaltaVan.Logic.Effects
 
         class GraySq : CCSprite
         {
-            CCColor4B c = CCColor4B.LightGray;
+            CCColor4B color = CCColor4B.LightGray;
 
             protected override void Draw()
             {
@@ -74,7 +74,7 @@ namespace TaltaVan.Logic.Effects
                 // alpha.
                 CCDrawingPrimitives.DrawSolidRect(new CCPoint(0, 0),
                     new CCPoint(EducationBG.dw, EducationBG.dh),
-                    new CCColor4B(c.R,c.G,c.B,Opacity));
+                    new CCColor4B(color.R,color.G,color.B,Opacity));
                 CCDrawingPrimitives.End();
             }
         }

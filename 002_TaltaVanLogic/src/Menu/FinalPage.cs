@@ -120,14 +120,14 @@ namespace TaltaVan.Logic.Menu
             // blocks and the background sprite.
             AddChild(Congrats,1);
             AddChild(draw,1);
-            for (int BB = 0; BB < 4; BB++)
+            for (int i = 0; i < 4; i++)
             {
 
-                 CCLabelTtf Go = new CCLabelTtf(Main[BB] + Parametrs[BB], "Font", 50);
+                 CCLabelTtf Go = new CCLabelTtf(Main[i] + Parametrs[i], "Font", 50);
                     Go.AnchorPoint = new CCPoint(1, 0.5f);
                     // Right-anchored at x = 740 and stepped 35 points down per row: 365, 330, 295,
                     // 260.
-                    Go.Position = new CCPoint(740, 365 - 35 * BB);
+                    Go.Position = new CCPoint(740, 365 - 35 * i);
                     AddChild(Go, 1);
                
             }

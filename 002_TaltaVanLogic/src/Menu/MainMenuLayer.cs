@@ -285,10 +285,9 @@ namespace TaltaVan.Logic.Menu
 
 
         /// <summary>
-        /// Back skips the intro the same way a tap does, then always asks to exit. The handler is
-        /// registered for key press, despite its name.
+        /// Back skips the intro the same way a tap does, then always asks to exit.
         /// </summary>
-        void OnKeyReleased(CCEventKeyboard Event)
+        void OnKeyPressed(CCEventKeyboard Event)
         {
             if (Event.KeyboardState.IsKeyDown(CCKeys.Back))
             {
@@ -310,10 +309,10 @@ namespace TaltaVan.Logic.Menu
             // tick is static, so it is reset here; otherwise a second MainMenuLayer could never
             // skip its intro.
             tick = 0;
-            var touchListener = new CCEventListenerKeyboard();
+            var keyboardListener = new CCEventListenerKeyboard();
             Audio.mainMusicPlaying = false;
-            touchListener.OnKeyPressed = OnKeyReleased;
-            AddEventListener(touchListener, this);
+            keyboardListener.OnKeyPressed = OnKeyPressed;
+            AddEventListener(keyboardListener, this);
 
             // Stage timings in seconds, from construction: 1.5, 3, 4.5, then 6 for the interactive
             // menu.

@@ -25,12 +25,12 @@ namespace TaltaVan.Logic.Menu
             {
                 Position = new CCPoint(300, 400)
             };
-            var ButtonProgrss = new CCLabelTtf("MUSIC", "MarkerFelt", 22)
+            var MusicLabel = new CCLabelTtf("MUSIC", "MarkerFelt", 22)
             {
                 Position = menu.Position,
                 AnchorPoint = CCPoint.AnchorMiddle
             };
-            var ButtonProgrss2 = new CCLabelTtf("EFFECTS", "MarkerFelt", 22)
+            var EffectsLabel = new CCLabelTtf("EFFECTS", "MarkerFelt", 22)
             {
                 Position = menu.Position + new CCPoint(0, -100),
                 AnchorPoint = CCPoint.AnchorMiddle
@@ -59,28 +59,28 @@ namespace TaltaVan.Logic.Menu
             menu.AddChild(BackMenu);
 
             AddChild(menu);
-            AddChild(ButtonProgrss);
+            AddChild(MusicLabel);
 
-            AddChild(ButtonProgrss2);
+            AddChild(EffectsLabel);
 
 
             //Graphics
             var GraphicsLineOne = new CCSprite("images/optionsmenu/Line");
-            GraphicsLineOne.Position = ButtonProgrss.Position + new CCPoint(0, -40);
+            GraphicsLineOne.Position = MusicLabel.Position + new CCPoint(0, -40);
 
             var GraphicsLineToButtons = new CCSprite("images/optionsmenu/Line");
-            GraphicsLineToButtons.Position = ButtonProgrss2.Position + new CCPoint(0, -40);
+            GraphicsLineToButtons.Position = EffectsLabel.Position + new CCPoint(0, -40);
 
 
 
             var Music1 = new CCSprite("images/optionsmenu/Button");
-            Music1.Position = ButtonProgrss.Position + new CCPoint(-100, -40);
+            Music1.Position = MusicLabel.Position + new CCPoint(-100, -40);
             Music1.RunAction(new CCRepeatForever(new CCRotateBy(10f, 360)));
             Music1.Rotation = 80;
 
 
             var Effects1 = new CCSprite("images/optionsmenu/Button");
-            Effects1.Position = ButtonProgrss2.Position + new CCPoint(-100, -40);
+            Effects1.Position = EffectsLabel.Position + new CCPoint(-100, -40);
             Effects1.RunAction(new CCRepeatForever(new CCRotateBy(10, 360)));
             Effects1.Rotation = 45;
 

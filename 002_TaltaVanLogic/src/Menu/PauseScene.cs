@@ -19,25 +19,25 @@ namespace TaltaVan.Logic.Menu
             LvlTag = lvltag;
             LVL = level;
         }
-        private void OnKeyReleased(CCEventKeyboard Event)
+        private void OnKeyPressed(CCEventKeyboard Event)
         {
         }
         int LvlTag;
         Level LVL;
-        int p;
+        int levelTag;
         Level level;
         /// <summary>
         /// This constructor builds the visible pause scene; the other one only stores its arguments
         /// and adds no children.
         /// </summary>
-        public GameIsPaused(CCWindow Window1, int p,Level level,CCRenderTexture target)
+        public GameIsPaused(CCWindow Window1, int levelTag,Level level,CCRenderTexture target)
             : base(Window1)
         {
             CCEventListenerKeyboard keyboardListener = new CCEventListenerKeyboard();
-            keyboardListener.OnKeyPressed = OnKeyReleased;
+            keyboardListener.OnKeyPressed = OnKeyPressed;
             AddEventListener(keyboardListener, this);
             this.Window1 = Window1;
-            this.p = p;     
+            this.levelTag = levelTag;     
             this.level = level;
             this.target = target;
             // The looping laser sound is stopped while paused, and lazerplay is cleared so
@@ -50,7 +50,7 @@ namespace TaltaVan.Logic.Menu
             target.Position = new CCPoint(visibleSize.Width/2,visibleSize.Height/2);
             target.AnchorPoint = CCPoint.AnchorMiddle;
             AddChild(target, -1);
-            AddChild(new GameIsPausedString(p,level));
+            AddChild(new GameIsPausedString(levelTag,level));
         }
         CCRenderTexture target;
     }
@@ -82,7 +82,7 @@ namespace TaltaVan.Logic.Menu
         public static int LvlTag;
         private CCMenuItemImage MusicButton;
         Level level;
-        private void OnKeyReleased(CCEventKeyboard Event)
+        private void OnKeyPressed(CCEventKeyboard Event)
         {
 
             if (Event.KeyboardState.IsKeyDown(CCKeys.Back))
@@ -141,7 +141,7 @@ namespace TaltaVan.Logic.Menu
             : base()
         {
             var keyboardListener = new CCEventListenerKeyboard();
-            keyboardListener.OnKeyPressed = OnKeyReleased;
+            keyboardListener.OnKeyPressed = OnKeyPressed;
             AddEventListener(keyboardListener, this);
             LevelInfoVisual lvl = new LevelInfoVisual(LVL);
             AddChild(lvl);
@@ -194,8 +194,7 @@ namespace TaltaVan.Logic.Menu
                 Position = new CCPoint(-300, -160),
             };
             // Scales the sound button so its width matches the menu button.
-            float scale = ((float)ToMainMenu.NormalImage.ContentSize.Width / MusicButton.NormalImage.ContentSize.Width);
-            MusicButton.Scale = scale;
+            MusicButton.Scale = ToMainMenu.NormalImage.ContentSize.Width / MusicButton.NormalImage.ContentSize.Width;
             ButtonMenu.Position = new CCPoint(110, 400);
             ButtonMenu.AddChild(RetryButton);
             ButtonMenu.AddChild(ToMainMenu);

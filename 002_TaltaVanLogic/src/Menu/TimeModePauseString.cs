@@ -49,7 +49,7 @@ namespace TaltaVan.Logic.Menu
 			}
 		}
 
-		private void OnKeyReleased(CCEventKeyboard Event)
+		private void OnKeyPressed(CCEventKeyboard Event)
 		{
 			// The Back key restarts the level music that the pause stopped, as the touch path does.
 			if (Event.KeyboardState.IsKeyDown(CCKeys.Back))
@@ -65,7 +65,7 @@ namespace TaltaVan.Logic.Menu
 		public TimeModePauseString() : base()
 		{
 			var evenLst = new CCEventListenerKeyboard();
-			evenLst.OnKeyPressed = OnKeyReleased;
+			evenLst.OnKeyPressed = OnKeyPressed;
 			AddEventListener(evenLst, this);
 
 			var label = new CCSprite("TextLevelComplete")

@@ -22,7 +22,7 @@ namespace TaltaVan.Logic.Menu
 		public WannaExitLayer() : base()
 		{
 			var evenLst = new CCEventListenerKeyboard();
-			evenLst.OnKeyPressed = OnKeyReleased;
+			evenLst.OnKeyPressed = OnKeyPressed;
 			AddEventListener(evenLst, this);
 
 			// The menu is centred at 400,240, the middle of the 800x480 design size, so the items'
@@ -52,7 +52,7 @@ namespace TaltaVan.Logic.Menu
 			this.AddChild(menu);
 		}
 
-		private void OnKeyReleased(CCEventKeyboard Event)
+		private void OnKeyPressed(CCEventKeyboard Event)
 		{
 			if (Event.KeyboardState.IsKeyDown(CCKeys.Back))
 			{
