@@ -63,10 +63,10 @@ namespace TaltaVan.Tests
                 Assert.Equal(5, level.leveltime);
                 game.Wait(1.5f);
                 Assert.NotNull(game.Find<BadCoin>());
-                for (int i = 0; i < 120 && level.b; i++)
+                for (int i = 0; i < 120 && level.running; i++)
                     game.Wait(1);
 
-                Assert.False(level.b);
+                Assert.False(level.running);
                 Assert.Empty(level.Balls);
                 Assert.True(ShowsSprite(game, "GameOverBoard.png"));
                 Assert.True(Shows(game, level.Score.ToString(), 400, 370) && Shows(game, level.leveltime.ToString(), 455, 330));

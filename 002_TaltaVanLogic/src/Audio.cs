@@ -17,8 +17,8 @@ namespace TaltaVan.Logic
         /// Every asset path below starts with this prefix; the two node loaders add an extra slash
         /// after it.
         /// </summary>
-        static string s1 = "sounds/";
-        public static string path = s1;
+        static string soundsPrefix = "sounds/";
+        public static string path = soundsPrefix;
         static Random r = new Random();
         public static bool StoryMode = false;
         public static bool timemode = false;
@@ -115,27 +115,27 @@ namespace TaltaVan.Logic
                     {
                         case 0:
                             UnLoadMainSounds();
-                            storymodezone0_1.PreloadBackgroundMusic(s1 + "MainMusic/Level_track2.wma");
+                            storymodezone0_1.PreloadBackgroundMusic(soundsPrefix + "MainMusic/Level_track2.wma");
                             break;
                         case 1:
                             UnLoadMainSounds();
-                            storymodezone0_1.PreloadBackgroundMusic(s1 + "MainMusic/Level_track2.wma");
+                            storymodezone0_1.PreloadBackgroundMusic(soundsPrefix + "MainMusic/Level_track2.wma");
                             break;
                         case 2:
                             UnLoadMainSounds();
-                            storymodezone2.PreloadBackgroundMusic(s1 + "MainMusic/Zones/Second_Zone.wma");
+                            storymodezone2.PreloadBackgroundMusic(soundsPrefix + "MainMusic/Zones/Second_Zone.wma");
                             break;
                         case 3:
                             UnLoadMainSounds();
-                            storymodezone3.PreloadBackgroundMusic(s1 + "MainMusic/Zones/Third_Zone.wma");
+                            storymodezone3.PreloadBackgroundMusic(soundsPrefix + "MainMusic/Zones/Third_Zone.wma");
                             break;
                         case 4:
                             UnLoadMainSounds();
-                            storymodezone3.PreloadBackgroundMusic(s1 + "MainMusic/Zones/Third_Zone.wma");
+                            storymodezone3.PreloadBackgroundMusic(soundsPrefix + "MainMusic/Zones/Third_Zone.wma");
                             break;
                         case 5:
                             UnLoadMainSounds();
-                            storymodezone3.PreloadBackgroundMusic(s1 + "MainMusic/Zones/Third_Zone.wma");
+                            storymodezone3.PreloadBackgroundMusic(soundsPrefix + "MainMusic/Zones/Third_Zone.wma");
                             break;
                         // Zones at position 6 or later load nothing.
                         default:
@@ -172,27 +172,27 @@ namespace TaltaVan.Logic
                             {
                                 case 0:
                                     storymodeplay = true;
-                                    storymodezone0_1.PlayBackgroundMusic(s1 + "MainMusic/Level_track2.wma", true);
+                                    storymodezone0_1.PlayBackgroundMusic(soundsPrefix + "MainMusic/Level_track2.wma", true);
                                     break;
                                 case 1:
                                     storymodeplay = true;
-                                    storymodezone0_1.PlayBackgroundMusic(s1 + "MainMusic/Level_track2.wma", true);
+                                    storymodezone0_1.PlayBackgroundMusic(soundsPrefix + "MainMusic/Level_track2.wma", true);
                                     break;
                                 case 2:
                                     storymodeplay = true;
-                                    storymodezone2.PlayBackgroundMusic(s1 + "MainMusic/Zones/Second_Zone.wma", true);
+                                    storymodezone2.PlayBackgroundMusic(soundsPrefix + "MainMusic/Zones/Second_Zone.wma", true);
                                     break;
                                 case 3:
                                     storymodeplay = true;
-                                    storymodezone3.PlayBackgroundMusic(s1 + "MainMusic/Zones/Third_Zone.wma", true);
+                                    storymodezone3.PlayBackgroundMusic(soundsPrefix + "MainMusic/Zones/Third_Zone.wma", true);
                                     break;
                                 case 4:
                                     storymodeplay = true;
-                                    storymodezone3.PlayBackgroundMusic(s1 + "MainMusic/Zones/Third_Zone.wma", true);
+                                    storymodezone3.PlayBackgroundMusic(soundsPrefix + "MainMusic/Zones/Third_Zone.wma", true);
                                     break;
                                 case 5:
                                     storymodeplay = true;
-                                    storymodezone3.PlayBackgroundMusic(s1 + "MainMusic/Zones/Third_Zone.wma", true);
+                                    storymodezone3.PlayBackgroundMusic(soundsPrefix + "MainMusic/Zones/Third_Zone.wma", true);
                                     break;
                                 default:
                                     break;
@@ -224,30 +224,30 @@ namespace TaltaVan.Logic
         public static void LoadNodes()
         {
 
-            CCEffectPlayer[] cs = new CCEffectPlayer[4];
-            for (int i = 0; i < cs.Length; i++)
+            CCEffectPlayer[] node1Sounds = new CCEffectPlayer[4];
+            for (int i = 0; i < node1Sounds.Length; i++)
             {
-                cs[i] = new CCEffectPlayer();
+                node1Sounds[i] = new CCEffectPlayer();
             }
-            cs[0].Open(s1 + "/MainMusic/Node1/link_1_0", 1);
-            cs[1].Open(s1 + "/MainMusic/Node1/link_1_1", 1);
-            cs[2].Open(s1 + "/MainMusic/Node1/link_1_2", 1);
-            cs[3].Open(s1 + "/MainMusic/Node1/link_1_3", 1);
+            node1Sounds[0].Open(soundsPrefix + "/MainMusic/Node1/link_1_0", 1);
+            node1Sounds[1].Open(soundsPrefix + "/MainMusic/Node1/link_1_1", 1);
+            node1Sounds[2].Open(soundsPrefix + "/MainMusic/Node1/link_1_2", 1);
+            node1Sounds[3].Open(soundsPrefix + "/MainMusic/Node1/link_1_3", 1);
 
             // The children array { 1 } makes every node hand over to node 1, so after node 0 plays
             // once, node 1 repeats; 41.312 and 31.525 are node lengths in seconds, compared with
             // the thread counter.
-            NodesList.Add(new MusicNode(cs, new int[1] { 1 }, Audio.NodesList, 41.312));
-            CCEffectPlayer[] cs2 = new CCEffectPlayer[4];
-            for (int i = 0; i < cs2.Length; i++)
+            NodesList.Add(new MusicNode(node1Sounds, new int[1] { 1 }, Audio.NodesList, 41.312));
+            CCEffectPlayer[] node2Sounds = new CCEffectPlayer[4];
+            for (int i = 0; i < node2Sounds.Length; i++)
             {
-                cs2[i] = new CCEffectPlayer();
+                node2Sounds[i] = new CCEffectPlayer();
             }
-            cs2[0].Open(s1 + "/MainMusic/Node2/link_2.0", 1);
-            cs2[1].Open(s1 + "/MainMusic/Node2/link_2.1", 1);
-            cs2[2].Open(s1 + "/MainMusic/Node2/link_2.2", 1);
-            cs2[3].Open(s1 + "/MainMusic/Node2/link_2.3", 1);
-            NodesList.Add(new MusicNode(cs2, new int[] { 1 }, Audio.NodesList, 31.525));
+            node2Sounds[0].Open(soundsPrefix + "/MainMusic/Node2/link_2.0", 1);
+            node2Sounds[1].Open(soundsPrefix + "/MainMusic/Node2/link_2.1", 1);
+            node2Sounds[2].Open(soundsPrefix + "/MainMusic/Node2/link_2.2", 1);
+            node2Sounds[3].Open(soundsPrefix + "/MainMusic/Node2/link_2.3", 1);
+            NodesList.Add(new MusicNode(node2Sounds, new int[] { 1 }, Audio.NodesList, 31.525));
 
         }
         /// <summary>
@@ -281,10 +281,10 @@ namespace TaltaVan.Logic
         /// </summary>
         public static void LoadMainSounds()
         {
-            mainMusic.PreloadBackgroundMusic(s1 + "MainMusic/Main.wma");
-            ButtonPress.Open(s1 + "LevelObjects/menu click.wav", 1);
-            SpotlightOn.Open(s1 + "LevelObjects/spotlight_on.wav", 2);
-            LevelSelectorScroll.Open(s1 + "Others/Level_Selector_Scroll.wav", 2);
+            mainMusic.PreloadBackgroundMusic(soundsPrefix + "MainMusic/Main.wma");
+            ButtonPress.Open(soundsPrefix + "LevelObjects/menu click.wav", 1);
+            SpotlightOn.Open(soundsPrefix + "LevelObjects/spotlight_on.wav", 2);
+            LevelSelectorScroll.Open(soundsPrefix + "Others/Level_Selector_Scroll.wav", 2);
         }
         /// <summary>
         /// StoryMode guards the loading, so a second call does not add another four collision
@@ -299,25 +299,25 @@ namespace TaltaVan.Logic
                 if (CollisionSounds.Count == 0)
                 {
                     CollisionSounds.Add(new CCEffectPlayer());
-                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_1", 50);
+                    CollisionSounds[CollisionSounds.Count - 1].Open(soundsPrefix + "LevelObjects/Collision/hit_1", 50);
                     CollisionSounds.Add(new CCEffectPlayer());
-                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_2", 50);
+                    CollisionSounds[CollisionSounds.Count - 1].Open(soundsPrefix + "LevelObjects/Collision/hit_2", 50);
                     CollisionSounds.Add(new CCEffectPlayer());
-                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_3", 50);
+                    CollisionSounds[CollisionSounds.Count - 1].Open(soundsPrefix + "LevelObjects/Collision/hit_3", 50);
                     CollisionSounds.Add(new CCEffectPlayer());
-                    CollisionSounds[CollisionSounds.Count - 1].Open(s1 + "LevelObjects/Collision/hit_4", 50);
+                    CollisionSounds[CollisionSounds.Count - 1].Open(soundsPrefix + "LevelObjects/Collision/hit_4", 50);
                 }
-                LevelEnd.Open(s1 + "MainMusic/Nice.wav", 4);
+                LevelEnd.Open(soundsPrefix + "MainMusic/Nice.wav", 4);
 
-                DeathByLazer.Open(s1 + "LevelObjects/Lazer.wav", 5);
-                LazerOff.Open(s1 + "Others/LazerOff.wav", 6);
-                Mine.Open(s1 + "LevelObjects/Mine.wav", 7);
-                LazerBzz.Open(s1 + "LevelObjects/lazerbzz.wav", 8);
-                turret_shot.Open(s1 + "LevelObjects/turretshotsingle.wav", 9);
-                turret_turn_process.Open(s1 + "LevelObjects/turret_turn_process.wav", 10);
-                SafeZoneIn.Open(s1 + "Others/Level_End2.wav", 11);
-                PlayPreLevel.Open(s1 + "Others/PlayPreLevel.wav", 12);
-                LevelResults.Open(s1 + "LevelObjects/Level_Completed.wav", 13);
+                DeathByLazer.Open(soundsPrefix + "LevelObjects/Lazer.wav", 5);
+                LazerOff.Open(soundsPrefix + "Others/LazerOff.wav", 6);
+                Mine.Open(soundsPrefix + "LevelObjects/Mine.wav", 7);
+                LazerBzz.Open(soundsPrefix + "LevelObjects/lazerbzz.wav", 8);
+                turret_shot.Open(soundsPrefix + "LevelObjects/turretshotsingle.wav", 9);
+                turret_turn_process.Open(soundsPrefix + "LevelObjects/turret_turn_process.wav", 10);
+                SafeZoneIn.Open(soundsPrefix + "Others/Level_End2.wav", 11);
+                PlayPreLevel.Open(soundsPrefix + "Others/PlayPreLevel.wav", 12);
+                LevelResults.Open(soundsPrefix + "LevelObjects/Level_Completed.wav", 13);
                 StoryMode = true;
             }
         }
@@ -345,55 +345,55 @@ namespace TaltaVan.Logic
             if (timemode == false)
             {
                 ModificatorsSounds.Add(new CCEffectPlayer());
-                ModificatorsSounds[ModificatorsSounds.Count - 1].Open(s1 + "+a.mp3", 50);
+                ModificatorsSounds[ModificatorsSounds.Count - 1].Open(soundsPrefix + "+a.mp3", 50);
                 ModificatorsSounds.Add(new CCEffectPlayer());
-                ModificatorsSounds[ModificatorsSounds.Count - 1].Open(s1 + "+gs.mp3", 50);
+                ModificatorsSounds[ModificatorsSounds.Count - 1].Open(soundsPrefix + "+gs.mp3", 50);
 
                 BadCoinSounds.Add(new CCEffectPlayer());
-                BadCoinSounds[BadCoinSounds.Count - 1].Open(s1 + "-a eb.mp3", 50);
+                BadCoinSounds[BadCoinSounds.Count - 1].Open(soundsPrefix + "-a eb.mp3", 50);
                 BadCoinSounds.Add(new CCEffectPlayer());
-                BadCoinSounds[BadCoinSounds.Count - 1].Open(s1 + "-ab d.mp3", 50);
+                BadCoinSounds[BadCoinSounds.Count - 1].Open(soundsPrefix + "-ab d.mp3", 50);
                 BadCoinSounds.Add(new CCEffectPlayer());
-                BadCoinSounds[BadCoinSounds.Count - 1].Open(s1 + "-cs g.mp3", 50);
+                BadCoinSounds[BadCoinSounds.Count - 1].Open(soundsPrefix + "-cs g.mp3", 50);
                 BadCoinSounds.Add(new CCEffectPlayer());
-                BadCoinSounds[BadCoinSounds.Count - 1].Open(s1 + "-d ab.mp3", 50);
+                BadCoinSounds[BadCoinSounds.Count - 1].Open(soundsPrefix + "-d ab.mp3", 50);
                 BadCoinSounds.Add(new CCEffectPlayer());
-                BadCoinSounds[BadCoinSounds.Count - 1].Open(s1 + "-ds a.mp3", 14);
+                BadCoinSounds[BadCoinSounds.Count - 1].Open(soundsPrefix + "-ds a.mp3", 14);
 
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "a d.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "a d.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "a e 1.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "a e 1.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "a e 2.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "a e 2.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "b g 1.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "b g 1.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "b g 2.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "b g 2.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "d b 1.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "d b 1.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "d b 2.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "d b 2.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "d f 1.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "d f 1.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "d f 2.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "d f 2.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "d g.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "d g.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "e b 1.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "e b 1.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "e b 2.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "e b 2.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "e c 1.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "e c 1.mp3", 14);
                 GoodCoinSounds.Add(new CCEffectPlayer());
-                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(s1 + "e c 2.mp3", 14);
+                GoodCoinSounds[GoodCoinSounds.Count - 1].Open(soundsPrefix + "e c 2.mp3", 14);
 
 
-                pauseMusic.Open(s1 + "MainMusic/Menu.wav", 15);
-                levelMusic.Open(s1 + "MainMusic/Back.wav", 16);
-                FakeBall.Open(s1 + "Others/Cloning_modif.wav", 17);
-                BadCoinsCleaner.Open(s1 + "Others/Destroy black coin.wav", 18);
+                pauseMusic.Open(soundsPrefix + "MainMusic/Menu.wav", 15);
+                levelMusic.Open(soundsPrefix + "MainMusic/Back.wav", 16);
+                FakeBall.Open(soundsPrefix + "Others/Cloning_modif.wav", 17);
+                BadCoinsCleaner.Open(soundsPrefix + "Others/Destroy black coin.wav", 18);
                 timemode = true;
             }
         }

@@ -204,8 +204,7 @@ namespace TaltaVan.Logic
                 (this.Parent as Level).bf.Opacity = 100;           
                 (this.Parent as Level).bf.Color = CCColor3B.Red;
                 (this.Parent as Level).Unschedule(lvl.OnStep);
-                BackgroundFlash m = (this.Parent as Level).bf;
-                m.RunAction(
+                (this.Parent as Level).bf.RunAction(
                     new CCSequence(
                         new CCSpawn(new CCFadeTo(0.5f,0),new CCCallFunc(()=> 
                             {
@@ -305,7 +304,7 @@ namespace TaltaVan.Logic
                                new CCCallFunc(()=>
 
                                    {
-                                       (lvl.bf as BackgroundFlash).RemoveFromParent();
+                                       lvl.bf.RemoveFromParent();
                                    }
 
 

@@ -87,7 +87,7 @@ namespace TaltaVan.Logic
 		bool move = false;
 		CCSprite playS;
 		CCSprite playWord;
-		private CCMenu m;
+		private CCMenu preLevelMenu;
 		CCLabelTtf DeathesString;
 		CCLabelTtf TimeRecord;
 		CCLabelTtf TimeString;
@@ -190,7 +190,7 @@ namespace TaltaVan.Logic
 			MusicNode.COLLISION_PERFORMING_COUNT = 0;
 			scene = Scene;
 			CCEventListenerKeyboard listenerr = new CCEventListenerKeyboard ();
-			listenerr.OnKeyPressed = OnKeyReleased;
+			listenerr.OnKeyPressed = OnKeyPressed;
 			AddEventListener (listenerr, this);
 			Audio.lazerplay = false;
 
@@ -211,7 +211,7 @@ namespace TaltaVan.Logic
 			set;
 		}
 
-		private void OnKeyReleased(CCEventKeyboard Event)
+		private void OnKeyPressed(CCEventKeyboard Event)
 		{
 
 			if (Event.KeyboardState.IsKeyDown (CCKeys.Back))
@@ -308,7 +308,7 @@ namespace TaltaVan.Logic
 				touchListenerForLook.OnTouchesMoved = TouchesMovedForLook;
 		
 					CCSprite playbutton = new CCSprite ("PlayButton.png");
-					playbutton.BlendFunc = new CCBlendFunc (CCOGLES.GL_ONE, 771);
+					playbutton.BlendFunc = new CCBlendFunc (CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
 					playprelevel = new CCMenuItemImage (playbutton, playbutton, StoryMode_OnButtonTap);
 					playprelevel.Position = new CCPoint (200, -60);
 					playprelevel.RunAction (new CCRepeatForever (new CCRotateBy (70, -180)));
@@ -483,7 +483,6 @@ namespace TaltaVan.Logic
 
 						worldlevel.AddAction (new CCFadeIn (0.3f));
 						PosOF2 = worldlevel.Position;
-						PosOF2.Y += 0f;
 						// Subtracting (0 - 600, 0) adds 600 to X, so this sprite starts off to the
 						// right and slides left into place.
 						worldlevel.Position -= new CCPoint (0 - 600, 0);
@@ -491,7 +490,6 @@ namespace TaltaVan.Logic
 
 						LevelNumber.AddAction (new CCFadeIn (0.3f));
 						PosOF2 = LevelNumber.Position;
-						PosOF2.Y += 0f;
 						// Subtracting (0, -480) adds 480 to Y, so the level number starts above
 						// the screen and drops down.
 						LevelNumber.Position -= new CCPoint (0, - 480);
@@ -499,13 +497,11 @@ namespace TaltaVan.Logic
 
 						levelbuttonbg.AddAction (new CCFadeIn (0.3f));
 						PosOF2 = levelbuttonbg.Position;
-						PosOF2.Y += 0f;
 						levelbuttonbg.Position -= new CCPoint (0, - 480);
 						levelbuttonbg.RunAction (new CCMoveTo (0.5f, PosOF2));
 
 						playWord.AddAction (new CCFadeIn (0.3f));
 						PosOF2 = playWord.Position;
-						PosOF2.X += 0f;
 						// Subtracting (0 - 480, 0) adds 480 to X, so this element slides in from
 						// the right.
 						playWord.Position -= new CCPoint (0-480, 0);
@@ -513,13 +509,11 @@ namespace TaltaVan.Logic
 
 						playS.AddAction (new CCFadeIn (0.3f));
 						PosOF2 = playS.Position;
-						PosOF2.X += 0f;
 						playS.Position -= new CCPoint (0 - 480, 0);
 						playS.RunAction (new CCMoveTo (0.5f, PosOF2));
 
 						playprelevel.AddAction (new CCFadeIn (0.3f));
 						PosOF2 = playprelevel.Position;
-						PosOF2.X += 0f;
 						playprelevel.Position -= new CCPoint (0 - 480, 0);
 						playprelevel.RunAction (new CCMoveTo (0.5f, PosOF2));
 
@@ -527,10 +521,10 @@ namespace TaltaVan.Logic
 
 
 
-						m = new CCMenu ();
-						m.AddChild (playprelevel, 1, 0);
-						m.AddChild (Showprelevel, 1, 0);
-						AddChild (m, 1);
+						preLevelMenu = new CCMenu ();
+						preLevelMenu.AddChild (playprelevel, 1, 0);
+						preLevelMenu.AddChild (Showprelevel, 1, 0);
+						AddChild (preLevelMenu, 1);
 
 						AddChild (worldlevel, 1);
 						AddChild (TimeRecord, 1);
@@ -567,7 +561,7 @@ namespace TaltaVan.Logic
 
 		}
 
-		private void TouchesBeganForLook (List<CCTouch> arg1, CCEvent arg2)
+		private void TouchesBeganForLook (List<CCTouch> touches, CCEvent touchEvent)
 		{
 		}
 
@@ -578,12 +572,12 @@ namespace TaltaVan.Logic
 			GC.SuppressFinalize(this);
 		}
 
-		private void TouchesEndedForLook (List<CCTouch> arg1, CCEvent arg2)
+		private void TouchesEndedForLook (List<CCTouch> touches, CCEvent touchEvent)
 		{
 			// The panel is restored only when it is fully hidden and the level has not started
 			// yet.
-			if (m.Opacity == 0 && !levelstarted) {
-				m.AddAction (new CCFadeIn (0.3f));
+			if (preLevelMenu.Opacity == 0 && !levelstarted) {
+				preLevelMenu.AddAction (new CCFadeIn (0.3f));
 				playS.AddAction (new CCFadeIn (0.3f));
 				TimeString.AddAction (new CCFadeIn (0.3f));
 				TimeRecord.AddAction (new CCFadeIn (0.3f));
@@ -598,7 +592,7 @@ namespace TaltaVan.Logic
 			}
 		}
 
-		private void TouchesMovedForLook (List<CCTouch> arg1, CCEvent arg2)
+		private void TouchesMovedForLook (List<CCTouch> touches, CCEvent touchEvent)
 		{
 		}
 
@@ -606,8 +600,8 @@ namespace TaltaVan.Logic
 		{
 			// Toggles the start panel according to the menu's opacity. Any opacity other than
 			// exactly 255, including a value mid-fade, leads to a fade-in.
-			if (m.Opacity == 255) {
-				m.AddAction (new CCFadeOut (0.3f));
+			if (preLevelMenu.Opacity == 255) {
+				preLevelMenu.AddAction (new CCFadeOut (0.3f));
 				playS.AddAction (new CCFadeOut (0.3f));
 				TimeString.AddAction (new CCFadeOut (0.3f));
 				TimeRecord.AddAction (new CCFadeOut (0.3f));
@@ -620,7 +614,7 @@ namespace TaltaVan.Logic
 				levelbuttonbg.AddAction (new CCFadeOut (0.3f));
 				playWord.AddAction (new CCFadeOut (0.3f));
 			} else {
-				m.AddAction (new CCFadeIn (0.3f));
+				preLevelMenu.AddAction (new CCFadeIn (0.3f));
 				playS.AddAction (new CCFadeIn (0.3f));
 				TimeString.AddAction (new CCFadeIn (0.3f));
 				TimeRecord.AddAction (new CCFadeIn (0.3f));
@@ -653,9 +647,9 @@ namespace TaltaVan.Logic
 			if (e != null) {
 				e.Run ();
 			}
-			foreach (LevelObject obj2 in LevelObjects) {
-				if (obj2 is HeavyMine) {
-					(obj2 as HeavyMine).Run ();
+			foreach (LevelObject levelObject in LevelObjects) {
+				if (levelObject is HeavyMine) {
+					(levelObject as HeavyMine).Run ();
 				}
 			}
 			if (LevelTag == 1) {
@@ -667,7 +661,7 @@ namespace TaltaVan.Logic
 			CreatePhisycsBodies();
 			Schedule(OnStep);
 			Schedule (TimeKeeper, 1);
-			m.AddAction (new CCFadeOut (0.3f));
+			preLevelMenu.AddAction (new CCFadeOut (0.3f));
 			worldlevel.AddAction (new CCFadeOut (0.3f));
 			levelbuttonbg.AddAction (new CCFadeOut (0.3f));
 			playprelevel.AddAction (new CCFadeOut (0.3f));
@@ -686,7 +680,7 @@ namespace TaltaVan.Logic
 			// A move to the layer's own position acts as a 0.3 s delay matching the fade-outs. The
 			// menus are removed only after they have faded.
 			AddAction (new CCSequence (new CCMoveTo (0.3f, Position), new CCCallFunc (() => {
-				func ();
+				RemovePreLevelMenus ();
 			})));
 			// Drawing touches are registered only here, so lines cannot be drawn while the start
 			// panel is showing.
@@ -695,10 +689,10 @@ namespace TaltaVan.Logic
 
 
 		}
-		private void func() {
+		private void RemovePreLevelMenus() {
 
 			RemoveChild (PreLoad, true);
-			RemoveChild (m,true);
+			RemoveChild (preLevelMenu,true);
 			RemoveChild (PreLoad1, true);
 		}
 		/// <summary>
@@ -858,9 +852,7 @@ namespace TaltaVan.Logic
 				{
 					for (int k = 0; k < Balls.Count; k++)
 					{
-						Ball ball3 = Balls[k];
-
-						ball3.ToDefault();
+						Balls[k].ToDefault();
 
 					}
 				}
@@ -1098,7 +1090,7 @@ namespace TaltaVan.Logic
 			catch { }
 		}
 
-		private void ac(float item1)
+		private void ShowResultScreenAfterFlash(float item1)
 		{
 			bf.Opacity = 0;
 			bf.RunAction(new CCSequence(new CCFadeOut(2.0f), new CCMoveTo(0.2f, bf.Position), new CCCallFunc(() =>

@@ -13,9 +13,9 @@ namespace TaltaVan.Logic
     class MusicNode : CCNode
     {
         int tag;
-        public static Thread tr;
+        public static Thread thread;
         public static double audiolength=0;
-        double au;
+        double nodeLength;
         public CCEffectPlayer[] sounds;
         int[] toplay;
         int[] children;
@@ -25,7 +25,7 @@ namespace TaltaVan.Logic
         /// </summary>
         public static int lastplayed=0;
         List<MusicNode> list;
-        int num;
+        int nextIndex;
         static public double counter=0;
         public static int COLLISION_PERFORMING_COUNT=0;
         public static bool ToStop = false;
@@ -53,7 +53,7 @@ namespace TaltaVan.Logic
                     lastplayed = 0;
                     audiolength = 0;
                     counter = 0;
-                    tr.Abort();
+                    thread.Abort();
                     break;
                 }
 
@@ -65,12 +65,12 @@ namespace TaltaVan.Logic
         {
             // Each new node replaces the shared thread; only the thread of the last node built can
             // run the chain or be aborted.
-            tr = new Thread(OnStep);
-            tr.IsBackground = true;
+            thread = new Thread(OnStep);
+            thread.IsBackground = true;
             sounds = sound;
             children = next;
             this.list = list;
-            au = length;
+            nodeLength = length;
             // Each layer is given a coin flip, decided once per node, so a node sounds the same
             // every time it plays.
             toplay = new int[sounds.Length];
@@ -78,18 +78,18 @@ namespace TaltaVan.Logic
             {
                 toplay[i] = r.Next(0, 2);
             }
-            bool a = false;
+            bool anyLayerChosen = false;
             // Index 0 is left out because PlayNode always plays it; if no other layer was picked,
             // layer 2 is forced on, which needs at least three sounds.
             for (int i = 1; i < sounds.Length; i++)
             {
                 if (toplay[i] == 1)
                 {
-                    a = true;
+                    anyLayerChosen = true;
                     break;
                 }
             }
-            if (a == false)
+            if (anyLayerChosen == false)
             {
                 toplay[2] = 1;
             }
@@ -102,7 +102,7 @@ namespace TaltaVan.Logic
             sounds[0].Play(false);             //sound[0] - аккорд
             // Setting the shared length here lets the thread count down the node that is actually
             // playing.
-            audiolength = au;
+            audiolength = nodeLength;
             for (int i = 0; i < toplay.Length; i++)
             {
                 if (toplay[i] == 1)
@@ -123,9 +123,9 @@ namespace TaltaVan.Logic
             {      
                 // Picks a random child index of the last node; each index must be valid for
                 // NodesList.
-                num = Audio.NodesList[lastplayed].children[r.Next(0, Audio.NodesList[lastplayed].children.Length)];             
-                Audio.NodesList[num].PlayNode();
-                lastplayed = num;
+                nextIndex = Audio.NodesList[lastplayed].children[r.Next(0, Audio.NodesList[lastplayed].children.Length)];             
+                Audio.NodesList[nextIndex].PlayNode();
+                lastplayed = nextIndex;
             }
             counter = 0;
         }
@@ -157,7 +157,7 @@ namespace TaltaVan.Logic
                         counter = 0;
                         // The thread aborts itself after resetting the shared state, so the break
                         // that follows is not reached.
-                        tr.Abort();
+                        thread.Abort();
                         break;
                     }
                     

@@ -39,38 +39,38 @@ namespace TaltaVan
             GlobalGameSettings.currentSettings.UpdateZones();
 
 
-            CCDrawNode cir = new CCDrawNode();
-            CCDrawNode cir2 = new CCDrawNode();
+            CCDrawNode outerSquare = new CCDrawNode();
+            CCDrawNode innerSquare = new CCDrawNode();
 
 
 
 
-            cir.DrawRect(new CCRect(-50, -50, 100, 100), new CCColor4B(243, 88, 34));
-            cir2.DrawRect(new CCRect(-25, -25, 50, 50), CCColor4B.Black);
+            outerSquare.DrawRect(new CCRect(-50, -50, 100, 100), new CCColor4B(243, 88, 34));
+            innerSquare.DrawRect(new CCRect(-25, -25, 50, 50), CCColor4B.Black);
 
 
             // Both nodes use the same additive-style blend, so the black inner square is drawn
             // over the orange one.
-            cir.BlendFunc = new CCBlendFunc(CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
+            outerSquare.BlendFunc = new CCBlendFunc(CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
 
-            cir2.BlendFunc = new CCBlendFunc(CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
-            cir.AnchorPoint = CCPoint.AnchorMiddle;
-            cir2.AnchorPoint = CCPoint.AnchorMiddle;
-            cir.Position = new CCPoint(400, 240);
-            cir2.Position = new CCPoint(400, 240);
+            innerSquare.BlendFunc = new CCBlendFunc(CCOGLES.GL_ONE, CCOGLES.GL_ONE_MINUS_SRC_ALPHA);
+            outerSquare.AnchorPoint = CCPoint.AnchorMiddle;
+            innerSquare.AnchorPoint = CCPoint.AnchorMiddle;
+            outerSquare.Position = new CCPoint(400, 240);
+            innerSquare.Position = new CCPoint(400, 240);
 
             // Opposite directions and different periods (10 s and 5 s per turn) make the two
             // squares spin against each other.
-            cir.RunAction(new CCRepeatForever(new CCRotateBy(10, -360)));
-            cir2.RunAction(new CCRepeatForever(new CCRotateBy(5, 360)));
+            outerSquare.RunAction(new CCRepeatForever(new CCRotateBy(10, -360)));
+            innerSquare.RunAction(new CCRepeatForever(new CCRotateBy(5, 360)));
 
-            AddChild(cir);
-            AddChild(cir2);
+            AddChild(outerSquare);
+            AddChild(innerSquare);
 
 
             // The task is started by hand so that OnStep can poll it; its completion is never
             // awaited.
-            LoadingResources = new System.Threading.Tasks.Task(MyTask);
+            LoadingResources = new System.Threading.Tasks.Task(LoadResources);
             LoadingResources.Start();
             Schedule(OnStep);
         }
@@ -79,7 +79,7 @@ namespace TaltaVan
         /// Runs off the main thread; the fonts and sprite frames registered here must exist before
         /// MainPage is built.
         /// </summary>
-        static void MyTask()
+        static void LoadResources()
         {
             TaltaVan.Logic.Audio.LoadMainSounds();
             CCSpriteFrameCache.SharedSpriteFrameCache.AddSpriteFrames("images/SpriteSheets/Interface.plist");
@@ -115,7 +115,7 @@ namespace TaltaVan
         }
         /// <summary>
         /// Records an analytics event, then opens the page in an external activity through
-        /// MainActivity.m.
+        /// MainActivity.Instance.
         /// </summary>
         public static void OurVkUriLink()
         {
@@ -123,7 +123,7 @@ namespace TaltaVan
 
             var uri = Android.Net.Uri.Parse("http://vk.com/examplegame");
             var intent = new Intent(Intent.ActionView, uri);
-            MainActivity.m.StartActivity(intent);
+            MainActivity.Instance.StartActivity(intent);
 
 
         }

@@ -21,13 +21,13 @@ namespace TaltaVan
     public class MainActivity : Microsoft.Xna.Framework.AndroidGameActivity
     {
         public static Tracker tracker;
-        public static AndroidGameActivity m;
+        public static AndroidGameActivity Instance;
         // The 800x480 design size that GameAppDelegate sets.
         public const int BufferWidth = 800, BufferHeight = 480;
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            m = this;
+            Instance = this;
             var view = this.Window.DecorView;
 
 

@@ -28,7 +28,7 @@ namespace TaltaVan.Logic.TimeMode
 		public DateTime EndTime = new DateTime();
 		public DateTime CurrentTime = DateTime.Now;
 
-		public bool b = true;
+		public bool running = true;
 
 		int LevelTime;
 		public int timeleft;
@@ -49,7 +49,6 @@ namespace TaltaVan.Logic.TimeMode
 			interf.Position = new CCPoint(400, 400);
 			interf.Scale = 0.65f;
 			AddChild(interf);
-			CCPoint pos = new CCPoint(70, 70);
 			Balls.Add(new Ball(new CCPoint(100, 100), new CCPoint(10, 0), dotsController, 20, new CCSprite(
 				GetBallForZone)
 				, _world));
@@ -63,13 +62,13 @@ namespace TaltaVan.Logic.TimeMode
 			// EndTime starts at DateTime's minimum, so adding whole seconds of now plus LevelTime
 			// gives the end moment truncated to the second; with LevelTime 30 it is now plus 30
 			// seconds.
-			TimeSpan time = TimeSpan.FromSeconds((CurrentTime.Ticks/10000000) + LevelTime);
+			TimeSpan time = TimeSpan.FromSeconds((CurrentTime.Ticks/TimeSpan.TicksPerSecond) + LevelTime);
 			EndTime = EndTime.Add(time);
 
 			ScoreCounterLabel = new CCLabelTtf(Points.ToString(), "MarkerFelt", 22);
 
 			ScoreCounterLabel.Color = new CCColor3B(139, 209, 219);
-			ScoreCounterLabel.Position = new CCPoint(400, 400) + new CCPoint((float) 50, (float) 50);
+			ScoreCounterLabel.Position = new CCPoint(400, 400) + new CCPoint(50, 50);
 			ScoreCounterLabel.AnchorPoint = CCPoint.AnchorMiddle;
 
 			ComboLabel = new CCLabelTtf("x" + ComboCounter, "MarkerFelt", 22);
@@ -119,8 +118,8 @@ namespace TaltaVan.Logic.TimeMode
 		public CCAction TimerEffectAction;
 
 		/// <summary>
-		/// A tick that finds timeleft at zero ends the level; b makes timeisout run at most once
-		/// even if ticks keep arriving.
+		/// A tick that finds timeleft at zero ends the level; running makes timeisout run at most
+		/// once even if ticks keep arriving.
 		/// </summary>
 		public void OnStep(float dt)
 		{
@@ -132,7 +131,7 @@ namespace TaltaVan.Logic.TimeMode
 			}
 			else
 			{
-				if (b)
+				if (running)
 					timeisout();
 			}
 		}
@@ -142,7 +141,6 @@ namespace TaltaVan.Logic.TimeMode
 			var c = 3;
 			var rand = new System.Random();
 			CCSize area = VisibleBoundsWorldspace.Size;
-			int DeltaTime;
 
 			// Next(0, c+1) gives 0 to 3 with equal odds; cases 1 and 2 spawn nothing, so a cleaner
 			// or a size-up each appear about a quarter of the time.
@@ -205,7 +203,6 @@ namespace TaltaVan.Logic.TimeMode
 			var c = 3;
 			var rand = new System.Random();
 			CCSize area = VisibleBoundsWorldspace.Size;
-			int DeltaTime;
 
 			switch (rand.Next(0, c+1))
 			{
@@ -338,7 +335,7 @@ namespace TaltaVan.Logic.TimeMode
 		/// </summary>
 		public void timeisout()
 		{
-			b = false;
+			running = false;
 			Modificators.Clear();
 			UnscheduleAll();
 			// Balls[0] is read before Balls.Clear(), so at least one ball must exist here.
