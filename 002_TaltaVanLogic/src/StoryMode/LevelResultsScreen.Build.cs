@@ -62,7 +62,7 @@ namespace TaltaVan.Logic.StoryMode
 
             ToMenu = new CCMenuItemImage(new CCSprite("MenuButton.png"), new CCSprite("MenuButtonP.png"), ToMainPage_OnButtonTap) { Position = new CCPoint(-150, -160) };
             Retry = new CCMenuItemImage(new CCSprite("ReplayButton.png"), new CCSprite("ReplayButton.png"), Replay_OnButtonTap) { Position = new CCPoint(0, -160) };
-            Next = new CCMenuItemImage(new CCSprite("MenuButtonPlay.png"), new CCSprite("MenuButtonPlay.png"), at) { Position = new CCPoint(150, -160) };
+            Next = new CCMenuItemImage(new CCSprite("MenuButtonPlay.png"), new CCSprite("MenuButtonPlay.png"), Next_OnButtonTap) { Position = new CCPoint(150, -160) };
             // The menu is centred on the screen, so the buttons sit at (250, 80), (400, 80) and (550, 80).
             CCMenu menu = new CCMenu();
             menu.AddChild(ToMenu);

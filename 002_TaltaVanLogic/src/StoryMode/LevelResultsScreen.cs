@@ -46,7 +46,7 @@ namespace TaltaVan.Logic.StoryMode
                             {
                                 Stars = level.Statistics.Stars,
                                 MinTime = level.Statistics.currentTime,
-                                TotalDeathes = (level.Statistics.currentDeathes),
+                                TotalDeathes = level.Statistics.currentDeathes,
                                 MinDeathes = level.Statistics.currentDeathes,
                                 MinTouches = level.Statistics.MinTouches
                             };
@@ -162,7 +162,7 @@ namespace TaltaVan.Logic.StoryMode
         /// <summary>
         /// Restores music volume scaled by the mute factor before leaving for the next level.
         /// </summary>
-        private void at(object item1)
+        private void Next_OnButtonTap(object obj)
         {
             Audio.ChangeVolumeOfMusic(1F * GameLayer.Mute);
             RemoveAllChildren(true);

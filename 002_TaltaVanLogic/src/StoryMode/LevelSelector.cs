@@ -21,14 +21,14 @@ namespace TaltaVan.Logic.StoryMode
 
             AddChild(new LevelSelectorMenu());
             CCEventListenerKeyboard listener1 = new CCEventListenerKeyboard();
-            listener1.OnKeyPressed = OnKeyReleased; ;
+            listener1.OnKeyPressed = OnKeyPressed;
             AddEventListener(listener1, this);
         }
         /// <summary>
         /// The handler is attached as OnKeyPressed, so the Back key acts on press and not on
-        /// release, despite the name.
+        /// release.
         /// </summary>
-        void OnKeyReleased(CCEventKeyboard Event)
+        void OnKeyPressed(CCEventKeyboard Event)
         {
             if (Event.KeyboardState.IsKeyDown(CCKeys.Back))
             {
@@ -52,7 +52,7 @@ namespace TaltaVan.Logic.StoryMode
         {
             AddChild(new LevelSelectorMenu(run, page));
             CCEventListenerKeyboard listener1 = new CCEventListenerKeyboard();
-            listener1.OnKeyPressed = OnKeyReleased; ;
+            listener1.OnKeyPressed = OnKeyPressed;
             AddEventListener(listener1, this);
         }
 
@@ -720,9 +720,8 @@ namespace TaltaVan.Logic.StoryMode
                         CCSprite s =new CCSprite("NowLevel.png");
                         // NonPremultiplied blending is set for this overlay sprite.
                         s.BlendFunc = CCBlendFunc.NonPremultiplied;
-                        CCSprite sprite = s;
-                        sprite.Position = ToAdd.ContentSize.Center;
-                        ToAdd.AddChild(sprite);
+                        s.Position = ToAdd.ContentSize.Center;
+                        ToAdd.AddChild(s);
 
                         // The current level pulses between scale 1 and 1.1, one second each way.
                         ToAdd.RunAction(new CCRepeatForever(new CCSequence(new CCScaleTo(1, 1.1f), new CCScaleTo(1, 1f))));
@@ -803,7 +802,7 @@ namespace TaltaVan.Logic.StoryMode
 
 
 
-            if (GlobalGameSettings.currentSettings.AvalibleLevels.Contains((int)(sender as CCNode).Tag))
+            if (GlobalGameSettings.currentSettings.AvalibleLevels.Contains((sender as CCNode).Tag))
             {
                 // The picker's nodes and the menu are torn down before the level's sprite sheets
                 // load.
@@ -845,23 +844,23 @@ namespace TaltaVan.Logic.StoryMode
                 // numberoflevel is the 1-based position of the level across all zones in order.
                 // For example, with zones of 10 and 12 levels, the 3rd level of the second zone
                 // gives 13.
-                int num = 1;
-                bool B = false;
+                int levelNumber = 1;
+                bool found = false;
                 foreach (ZoneInfo zone in GlobalGameSettings.currentSettings.SharedZoneDirector.Zones)
                 {
                     foreach (int level in zone.ZoneLevels)
                     {
-                        if (level == (int)((sender as CCNode).Tag))
+                        if (level == (sender as CCNode).Tag)
                         {
-                            Level.numberoflevel = num;
-                            // This break only leaves the inner loop. B is never set, so the outer
-                            // loop keeps running and num keeps counting, but numberoflevel has
-                            // already been set.
+                            Level.numberoflevel = levelNumber;
+                            // This break only leaves the inner loop. found is never set, so the
+                            // outer loop keeps running and levelNumber keeps counting, but
+                            // numberoflevel has already been set.
                             break;
                         }
-                        num++;
+                        levelNumber++;
                     }
-                    if (B)
+                    if (found)
                     {
                         break;
 
@@ -871,7 +870,7 @@ namespace TaltaVan.Logic.StoryMode
                 {
                     // The id comes from the button tag and was checked above, so getLevelById
                     // returns a scene for ids that have a case.
-                    CCScene NewGameScene = LevelSelector.getLevelById((int)(sender as CCNode).Tag, Window);
+                    CCScene NewGameScene = LevelSelector.getLevelById((sender as CCNode).Tag, Window);
                     Window.DefaultDirector.ReplaceScene(NewGameScene);
                 }
 

@@ -12,12 +12,12 @@ namespace TaltaVan.Logic.StoryMode
     class LevelStartMessage: CCNode
     {
         CCSize Size;
-        CCColor4B c;
+        CCColor4B FillColor;
         public LevelStartMessage(Level level)
         {
             // Black fill at alpha 150 out of 255, drawn behind the labels.
-            c = new CCColor4B(0, 0, 0, 150);
-            Size = new CCSize(300, 100+0);
+            FillColor = new CCColor4B(0, 0, 0, 150);
+            Size = new CCSize(300, 100);
             // The banner starts one banner height (100) above y = 480, so it begins off screen.
             Position = new CCPoint(MainActivity.BufferWidth/2, 480 + Size.Height);
             AnchorPoint = CCPoint.AnchorMiddle;
@@ -53,7 +53,7 @@ namespace TaltaVan.Logic.StoryMode
             CCDrawingPrimitives.Begin();
             // The rectangle is drawn in local coordinates from (0,0) to Size, so it follows the
             // node as it moves.
-            CCDrawingPrimitives.DrawSolidRect(CCPoint.Zero, new CCPoint(Size.Width,Size.Height),c);
+            CCDrawingPrimitives.DrawSolidRect(CCPoint.Zero, new CCPoint(Size.Width,Size.Height),FillColor);
             CCDrawingPrimitives.End();
         }
     }

@@ -13,8 +13,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
         private CCNode arrow;
         private CCSprite hold;
         private bool startedtouch = false;
-        private double alfa, b;
-        private float dx;
+        private double alfa, strokeLength;
+        private float distance;
         private CCPoint prev = new CCPoint(0,0);
         private float koef = -5f;
         
@@ -139,33 +139,33 @@ namespace TaltaVan.Logic.StoryMode.Levels
         {
             base.TouchesMoved(touches, touchEvent); 
             // The hint is moved again only once the finger is more than 60 units from where it last
-            // moved it; until then dx holds that distance.
-            if (dx > 60)
+            // moved it; until then only that distance is recorded.
+            if (distance > 60)
             {
                 // The slope is taken from absolute deltas, so alfa is always between 0 and 90
                 // degrees. Each of the four cases below restores the sign for its own quadrant.
                 alfa = Math.Atan(Math.Abs(touches[0].Location.Y - prev.Y) / Math.Abs(touches[0].Location.X - prev.X));
-                b = Math.Abs(CCPoint.Distance(prev, touches[0].Location));
-                CCMoveTo moha;
+                strokeLength = Math.Abs(CCPoint.Distance(prev, touches[0].Location));
+                CCMoveTo move;
                 CCPoint dest = new CCPoint(0, 0);
                 // koef is -5, so dest lies five times the last stroke length from prev, opposite
                 // to the direction the finger moved. A stroke that is exactly horizontal or
                 // vertical falls in the one case whose bound includes equality.
                 if (prev.X < touches[0].Location.X && prev.Y <= touches[0].Location.Y)
                 {
-                    dest = new CCPoint((float)(koef * b * Math.Cos(alfa) + prev.X), (float)(koef * b * Math.Sin(alfa) + prev.Y));
+                    dest = new CCPoint((float)(koef * strokeLength * Math.Cos(alfa) + prev.X), (float)(koef * strokeLength * Math.Sin(alfa) + prev.Y));
                 }
                 if (prev.X <= touches[0].Location.X && prev.Y > touches[0].Location.Y)
                 {
-                    dest = new CCPoint((float)(koef * b * Math.Cos(alfa) + prev.X), (float)(-koef * b * Math.Sin(alfa) + prev.Y));
+                    dest = new CCPoint((float)(koef * strokeLength * Math.Cos(alfa) + prev.X), (float)(-koef * strokeLength * Math.Sin(alfa) + prev.Y));
                 }
                 if (prev.X > touches[0].Location.X && prev.Y >= touches[0].Location.Y)
                 {
-                    dest = new CCPoint((float)(-koef * b * Math.Cos(alfa) + prev.X), (float)(-koef * b * Math.Sin(alfa) + prev.Y));
+                    dest = new CCPoint((float)(-koef * strokeLength * Math.Cos(alfa) + prev.X), (float)(-koef * strokeLength * Math.Sin(alfa) + prev.Y));
                 }
                 if (prev.X >= touches[0].Location.X && prev.Y < touches[0].Location.Y)
                 {
-                    dest = new CCPoint((float)(-koef * b * Math.Cos(alfa) + prev.X), (float)(koef * b * Math.Sin(alfa) + prev.Y));
+                    dest = new CCPoint((float)(-koef * strokeLength * Math.Cos(alfa) + prev.X), (float)(koef * strokeLength * Math.Sin(alfa) + prev.Y));
                 }
                 // These four checks clamp dest so the whole hold texture stays on the 800 by 480
                 // screen.
@@ -187,21 +187,21 @@ namespace TaltaVan.Logic.StoryMode.Levels
                 }
                 // A new 1.8 second move is added on every step without stopping the previous one,
                 // so several move actions can run on the hint at once.
-                moha = new CCMoveTo(1.8f, dest);
-                hold.AddAction(moha);
+                move = new CCMoveTo(1.8f, dest);
+                hold.AddAction(move);
                 // The fade in runs once per touch; TouchesEnded clears the flag again.
                 if (!startedtouch)
                 {
                     hold.AddAction(new CCFadeIn(0.2f));
                     startedtouch = true;
                 }
-                // Distance is measured again from here, and dx restarts at zero.
+                // Distance is measured again from here, starting at zero.
                 prev = touches[0].Location;
-                dx = 0;
+                distance = 0;
             }
             else
             {
-                dx = CCPoint.Distance(prev, touches[0].Location);
+                distance = CCPoint.Distance(prev, touches[0].Location);
             }
             // Any drag hides the hand demo. TouchesEnded brings it back after 3 seconds.
             e.Visible = false;

@@ -107,38 +107,38 @@ namespace TaltaVan.Logic.StoryMode.Levels
 			// The hand path has 20 points stepping left 10 units at a time from x = 400. The first
 			// pass rises by 100·(220 − 10i)^0.16; for i = 0 that gives about 110 + 237 = 347.
 			var max = 20;
-			var a = new CCPoint[max];
+			var path = new CCPoint[max];
 			for (int i = 0; i < max; i++)
 			{
-				a[i].X = 400 - i*10;
-				a[i].Y = 110 + 100 * (float) Math.Pow(220 - i * 10, 0.16);
+				path[i].X = 400 - i*10;
+				path[i].Y = 110 + 100 * (float) Math.Pow(220 - i * 10, 0.16);
 
 			}
-			hand.Position = a[0];
-			mas = new CCMoveTo[max*2+1];
+			hand.Position = path[0];
+			moves = new CCMoveTo[max*2+1];
 			for (int i = 0; i < max; i++)
 			{
-				mas[i] = new CCMoveTo(0.03f, a[i]);
+				moves[i] = new CCMoveTo(0.03f, path[i]);
 			}
 			// The second pass reflects the same curve about y = 270 (y' = 530 − y), which turns
 			// the arc upside down below the wall gap.
 			for (int i = 0; i < max; i++)
 			{
-				a[i].X = 400 - i*10;
-				a[i].Y = 260- (110 + 100 * (float) Math.Pow(220 - i * 10, 0.16)-270);
+				path[i].X = 400 - i*10;
+				path[i].Y = 260- (110 + 100 * (float) Math.Pow(220 - i * 10, 0.16)-270);
 				
 				
 			}
 			// Index 20 jumps to the end of the mirrored arc. Indices 21 through 39 then walk it
-			// back from a[19] to a[1], so the 41-slot array has no empty entries.
-			mas[20] = new CCMoveTo(0.13f, a[max-1]);
+			// back from path[19] to path[1], so the 41-slot array has no empty entries.
+			moves[20] = new CCMoveTo(0.13f, path[max-1]);
 			for (int i = max-1; i >0; i--)
 			{
-				mas[max+max-i] = new CCMoveTo(0.03f, a[i]);
+				moves[max+max-i] = new CCMoveTo(0.03f, path[i]);
 
 			}
 			// The final 2-second move is a pause before the sequence repeats.
-			mas[2*max] = new CCMoveTo(2, a[1]);
+			moves[2*max] = new CCMoveTo(2, path[1]);
 			
 			// The hand starts fully transparent; Run fades it to 50.
 			hand.Opacity = 0;
@@ -161,10 +161,10 @@ namespace TaltaVan.Logic.StoryMode.Levels
 		public static void Run()
 		{
 			hand.AddAction(new CCFadeTo(0.1f, 50), false);
-			hand.RepeatForever(new CCSequence(mas));
+			hand.RepeatForever(new CCSequence(moves));
 		}
 		static CCSprite hand;
-		private static CCMoveTo[] mas;
+		private static CCMoveTo[] moves;
 		public override void TouchesEnded (System.Collections.Generic.List<CCTouch> touches, CCEvent touchEvent)
 		{
 			base.TouchesEnded (touches, touchEvent);
@@ -189,8 +189,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
 		public static CCScene Scene(CCWindow mainWindow)
 		{
 			CCScene scene = new CCScene(mainWindow);
-			Level2 mainMenu = new Level2();
-			scene.AddChild(mainMenu);
+			Level2 layer = new Level2();
+			scene.AddChild(layer);
 
 			return scene;
 		}

@@ -94,8 +94,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
 		public static CCScene Scene(CCWindow mainWindow)
 		{
 			CCScene scene = new CCScene(mainWindow);
-			Level20 mainMenu = new Level20();
-			scene.AddChild(mainMenu);
+			Level20 layer = new Level20();
+			scene.AddChild(layer);
 
 			return scene;
 		}

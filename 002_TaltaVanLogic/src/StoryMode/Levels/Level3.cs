@@ -28,7 +28,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
             SaveZone = new SaveZone(true, 40, 3, this) { Position = new CCPoint(710, 430) };
             // The hint is created before it is used on the lines below, so it must come before
             // SetLineOpacity and AddChild.
-            this.e = new EduNode(new CCPoint(0, 200), new CCPoint(200, 0), new CCColor4B(0, 0, 255), 6.0f);
+            this.e = new EduNode(new CCPoint(0, 200), new CCPoint(200, 0), CCColor4B.Blue, 6.0f);
                         
             AddChild(new CCSprite("TESTboutswitch.png", null) { Position = new CCPoint(62, 187), Rotation = 0f, });
             AddChild(new CCSprite("TEXTwall.png", null) { Position = new CCPoint(281, 406), Rotation = -90f, });

@@ -26,7 +26,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
             LevelTag = 48;
             // Each wall is a four-point rectangle listed clockwise from its top-left corner, e.g.
             // 120..340 wide by 360..380 high gives a 220 by 20 bar.
-            var walls1 = new Wall[] {
+            var walls = new Wall[] {
                 new Polygon {points = new List<CCPoint>() {new CCPoint(120f, 380f), new CCPoint(120f, 360f), new CCPoint(340f, 360f), new CCPoint(340f, 380f)}},
                 new Polygon {points = new List<CCPoint>() {new CCPoint(190f, 300f), new CCPoint(190f, 170f), new CCPoint(210f, 170f), new CCPoint(210f, 300f)}},
                 new Polygon {points = new List<CCPoint>() {new CCPoint(260f, 210f), new CCPoint(260f, 190f), new CCPoint(380f, 190f), new CCPoint(380f, 210f)}},
@@ -54,7 +54,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
                 
             };
             // Walls must be in BorderList before AddAll, or that call cannot pick them up.
-            foreach (var border in walls1) BorderList.Add(border);
+            foreach (var border in walls) BorderList.Add(border);
             // The ball starts at (40, 30) in the lower-left corner with velocity (0, 9), so it
             // first moves straight up.
             Balls.Add(new Ball(new CCPoint(40, 30), new CCPoint(0, 9), dotsController, 25, new CCSprite(GetBallForZone),_world));

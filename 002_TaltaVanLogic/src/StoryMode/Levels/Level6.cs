@@ -53,7 +53,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
 				Position = new CCPoint (730, 400)
 			};
 
-			// This draw node is added with nothing drawn into it in the code shown.
+			// This draw node is added with nothing drawn into it.
 			var drawNode = new CCDrawNode ();
 			AddChild (drawNode);
 

@@ -27,8 +27,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
             // offset when adding levels.
             LevelTag = 7;
 
-            // Here the label is added before the obstacles, while Level9 adds it after AddAll; the
-            // shown code does not show whether that order matters.
+            // Here the label is added before the obstacles, while Level9 adds it after AddAll.
             AddLevelLabel();
 
             // The ball starts at (40,450) with a velocity of (0,-8), so it first moves straight
