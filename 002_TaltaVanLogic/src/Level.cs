@@ -62,7 +62,7 @@ namespace TaltaVan.Logic
 			get;
 			set;
 		}
-		public EduNode e;
+		public EduNode eduNode;
 		//wall fill color
 		protected CCColor4B WallFillColor = new CCColor4B(133, 136, 176, 200);
 		//wall border color
@@ -644,8 +644,8 @@ namespace TaltaVan.Logic
 		/// </summary>
 		void StoryMode_OnButtonTap(object obj) {
 			LetItGo = true;
-			if (e != null) {
-				e.Run ();
+			if (eduNode != null) {
+				eduNode.Run ();
 			}
 			foreach (LevelObject levelObject in LevelObjects) {
 				if (levelObject is HeavyMine) {

@@ -47,9 +47,9 @@ namespace TaltaVan.Logic.StoryMode.Levels
                     new CCPoint(240f, 0f),
                 }
             });
-            e = new EduNode(new CCPoint(150, 150), new CCPoint(450, 450), CCColor4B.Blue, 6);
-            e.SetLineOpacity(100);
-            AddChild(e, 1);
+            eduNode = new EduNode(new CCPoint(150, 150), new CCPoint(450, 450), CCColor4B.Blue, 6);
+            eduNode.SetLineOpacity(100);
+            AddChild(eduNode, 1);
             // The ball starts at the bottom right and moves straight down toward the lower left
             // triangle wall.
             Balls.Add(new Ball(new CCPoint(410, 50), new CCPoint(0, -9f), dotsController, 35, new CCSprite(GetBallForZone), _world));
@@ -131,8 +131,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
 
         public void ResetAnimation(float dt)
         {
-            e.RunHandAnimation();
-            e.Visible = true;
+            eduNode.RunHandAnimation();
+            eduNode.Visible = true;
         }
 
         public override void TouchesMoved(System.Collections.Generic.List<CCTouch> touches, CCEvent touchEvent)
@@ -204,8 +204,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
                 distance = CCPoint.Distance(prev, touches[0].Location);
             }
             // Any drag hides the hand demo. TouchesEnded brings it back after 3 seconds.
-            e.Visible = false;
-            e.Reset();
+            eduNode.Visible = false;
+            eduNode.Reset();
         }
         public override void TouchesBegan(List<CCTouch> touches, CCEvent touchEvent)
         {

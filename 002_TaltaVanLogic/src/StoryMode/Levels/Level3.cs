@@ -28,7 +28,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
             SaveZone = new SaveZone(true, 40, 3, this) { Position = new CCPoint(710, 430) };
             // The hint is created before it is used on the lines below, so it must come before
             // SetLineOpacity and AddChild.
-            this.e = new EduNode(new CCPoint(0, 200), new CCPoint(200, 0), CCColor4B.Blue, 6.0f);
+            this.eduNode = new EduNode(new CCPoint(0, 200), new CCPoint(200, 0), CCColor4B.Blue, 6.0f);
                         
             AddChild(new CCSprite("TESTboutswitch.png", null) { Position = new CCPoint(62, 187), Rotation = 0f, });
             AddChild(new CCSprite("TEXTwall.png", null) { Position = new CCPoint(281, 406), Rotation = -90f, });
@@ -37,8 +37,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
             AddChild(new CCSprite("TEXTgethere.png", null) { Position = new CCPoint(710, 390), Rotation = -180f, });
             AddChild(new CCSprite("TEXTswich.png", null) { Position = new CCPoint(695, 100), Rotation = 0f, });
 
-            e.SetLineOpacity(100);
-            this.AddChild(e);
+            eduNode.SetLineOpacity(100);
+            this.AddChild(eduNode);
 
             Balls.Add(new Ball(new CCPoint(80f, 130f), new CCPoint(10f, 0), dotsController, 25, new CCSprite(GetBallForZone), _world));
 
@@ -83,7 +83,7 @@ namespace TaltaVan.Logic.StoryMode.Levels
         {
             if (wall.Active)
             {
-                e.Visible = false;
+                eduNode.Visible = false;
             }
         }
 
@@ -101,8 +101,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
 
         public void ResetAnimation(float dt)
         {
-            e.RunHandAnimation();
-            e.Visible = true;
+            eduNode.RunHandAnimation();
+            eduNode.Visible = true;
         }
 
         /// <summary>
@@ -111,8 +111,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
         public override void TouchesMoved(List<CCTouch> touches, CCEvent touchEvent)
         {
             base.TouchesMoved(touches, touchEvent);
-            e.Visible = false;
-            e.Reset();
+            eduNode.Visible = false;
+            eduNode.Reset();
         }
 
 

@@ -25,9 +25,9 @@ namespace TaltaVan.Logic.StoryMode.Levels
 			WallBorderColor = new CCColor4B (59, 82, 164, 255);
             // The hint node is shown again a few seconds after a touch ends and hidden while the
             // player drags.
-            e = new EduNode(new CCPoint(400, 320), new CCPoint(800, 350), CCColor4B.Blue, 6.0f);
-            e.SetLineOpacity(100);
-            AddChild(e);
+            eduNode = new EduNode(new CCPoint(400, 320), new CCPoint(800, 350), CCColor4B.Blue, 6.0f);
+            eduNode.SetLineOpacity(100);
+            AddChild(eduNode);
 
 			#endregion
 
@@ -75,8 +75,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
 		{
 			// Visibility is restored before the hand animation restarts, so the animation is never
 			// running on a hidden node.
-			e.Visible = true;
-			e.RunHandAnimation ();
+			eduNode.Visible = true;
+			eduNode.RunHandAnimation ();
 		}
 
         public override void TouchesMoved(List<CCTouch> touches, CCEvent touchEvent)
@@ -84,8 +84,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
             base.TouchesMoved(touches, touchEvent);
 			// The hint is hidden and reset on every move event, so it never plays on top of the
 			// drag.
-			e.Visible = false;
-			e.Reset ();
+			eduNode.Visible = false;
+			eduNode.Reset ();
         }
 
 		void OnStep(float obj)
