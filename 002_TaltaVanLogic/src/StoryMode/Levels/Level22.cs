@@ -67,8 +67,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
             BorderList.Add(wall);
             wall = new Polygon { points = new List<CCPoint> { new CCPoint(360f, 250f), new CCPoint(360f, 160f), new CCPoint(380f, 160f), new CCPoint(380f, 250f) } };
             BorderList.Add(wall);
-            // This block runs down to y 0. Together with the walls on lines 112 and 146, it meets
-            // the bottom edge of the play area and closes off passages there.
+            // This block runs down to y 0, where it meets the bottom edge of the play area and
+            // closes off passages there.
             wall = new Polygon { points = new List<CCPoint> { new CCPoint(260f, 70f), new CCPoint(260f, 0f), new CCPoint(280f, 0f), new CCPoint(280f, 70f) } };
             BorderList.Add(wall);
             wall = new Polygon { points = new List<CCPoint> { new CCPoint(480f, 450f), new CCPoint(480f, 430f), new CCPoint(520f, 430f), new CCPoint(520f, 450f) } };
@@ -137,8 +137,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
             BorderList.Add(wall);
             wall = new Polygon { points = new List<CCPoint> { new CCPoint(510f, 160f), new CCPoint(510f, 130f), new CCPoint(570f, 130f), new CCPoint(570f, 160f) } };
             BorderList.Add(wall);
-            // This block touches the top limit at y 480. The ball on line 181 starts just to its
-            // right at x 70, boxed in above by the edge and below by the wall on line 122.
+            // This block touches the top limit at y 480. The ball starts just to its right at x
+            // 70, boxed in above by the edge and below by the bar at y 400 to 420.
             wall = new Polygon { points = new List<CCPoint> { new CCPoint(30f, 480f), new CCPoint(30f, 380f), new CCPoint(50f, 380f), new CCPoint(50f, 480f) } };
             BorderList.Add(wall);
             wall = new Polygon { points = new List<CCPoint> { new CCPoint(100f, 440f), new CCPoint(100f, 400f), new CCPoint(120f, 400f), new CCPoint(120f, 440f) } };
@@ -199,8 +199,9 @@ namespace TaltaVan.Logic.StoryMode.Levels
             BorderList.Add(wall);
             // The save zone is set in the middle of the wall list. Only its position relative to
             // AddAll matters, not its place among the walls. Its position at (760, 20) puts it in
-            // the bottom-right corner, inside the pocket bounded by the walls on lines 108 and
-            // 112. The constructor arguments are passed as they stand, along with this level.
+            // the bottom-right corner, inside the pocket bounded by the walls at x 700 to 720 and
+            // x 750 to 770. The constructor arguments are passed as they stand, along with this
+            // level.
             SaveZone = new SaveZone(true, 25, 22,this) { Position = new CCPoint(760f, 20f) };
             wall = new Polygon { points = new List<CCPoint> { new CCPoint(210f, 180f), new CCPoint(210f, 50f), new CCPoint(230f, 50f), new CCPoint(230f, 180f) } };
             BorderList.Add(wall);

@@ -24,8 +24,8 @@ namespace TaltaVan.Logic.StoryMode.Levels
             // LevelTag is one less than the class number here (49 gives 48, and Level5 uses 4),
             // while SaveZone below takes 49.
             LevelTag = 48;
-            // Each wall is a four-point rectangle listed clockwise from its top-left corner, e.g.
-            // 120..340 wide by 360..380 high gives a 220 by 20 bar.
+            // Each wall is a four-point rectangle listed counter-clockwise from its top-left
+            // corner, e.g. 120..340 wide by 360..380 high gives a 220 by 20 bar.
             var walls = new Wall[] {
                 new Polygon {points = new List<CCPoint>() {new CCPoint(120f, 380f), new CCPoint(120f, 360f), new CCPoint(340f, 360f), new CCPoint(340f, 380f)}},
                 new Polygon {points = new List<CCPoint>() {new CCPoint(190f, 300f), new CCPoint(190f, 170f), new CCPoint(210f, 170f), new CCPoint(210f, 300f)}},
